@@ -1,0 +1,170 @@
+using System;
+
+using DEMO.Utility;
+using DEMO.Utility.Services;
+using DEMO.EDO.Repository;
+using DEMO.EDO.Events;
+using DEMO.EDO.Common;
+using DEMO.Services;
+
+namespace DEMO.EDO.View
+{
+    /// <summary>
+    /// Presents the document grid and the selected document, and tells the rest of the app which
+    /// document is selected.
+    /// </summary>
+    public class DocumentViewPresenter : IDocumentViewPresenter<DocumentView>
+    {
+        IServiceLocator _serLoc;
+        IEDODocumentRepository _repository;
+        DocumentView _view;
+        IDocumentExchange _doc;
+        IItemLocator _itemLoc;
+        IEventAggregator _eventAgg;
+        IEDORepositorySearchRepository _repositoryPack;
+
+        public DocumentViewPresenter(IServiceLocator serLoc, IItemLocator itemLoc)
+        {
+            _itemLoc = itemLoc;
+            _serLoc = serLoc;
+            _repository = _serLoc.GetService<IEDODocumentRepository>();
+            _repositoryPack = serLoc.GetService<IEDORepositorySearchRepository>();
+
+            _eventAgg = _serLoc.GetService<IEventAggregator>();
+            // OnRefreshDocuments runs for every TreeNode publication on the aggregator, so SetView
+            // must be called before any node can be chosen.
+            _eventAgg.GetSubscription<EventArgs<System.Windows.Forms.TreeNode>>().Subscribe(OnRefreshDocuments);
+        }
+
+        System.Drawing.Bitmap bmp1;
+        /// <summary>
+        /// Reads _doc, so it must be called only after OnSelectedDocument. States are matched by
+        /// exact, case-sensitive string; an unlisted state returns null, so callers must handle a
+        /// missing icon.
+        /// </summary>
+        public System.Drawing.Image SelectImageToDocument(string docType)
+        {
+            switch (_doc.State)
+            {
+                case "Черновик":
+                    if (docType == "Счет-фактура")
+                    {
+                        // Each icon is copied into a new Bitmap, so MakeTransparent changes the
+                        // copy, not the resource image.
+                        bmp1 = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.Xml24x24);
+                        bmp1.MakeTransparent();
+                    }
+                    else
+                    {
+                        bmp1 = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.newmessageout);
+                        bmp1.MakeTransparent();
+                    }
+                    break;
+
+                case "Удален":
+                    bmp1 = new System.Drawing.Bitmap((System.Drawing.Image)DEMO.Resources.Properties.Resource.Deleted);
+                    bmp1.MakeTransparent();
+                    break;
+
+                case "Импортироован":
+                    if (docType == "Счет-фактура")
+                    {
+                        bmp1 = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.Xml24x24);
+                        bmp1.MakeTransparent();
+                    }
+                    else
+                    {
+                        bmp1 = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.newmessageout);
+                        bmp1.MakeTransparent();
+                    }
+                    break;
+
+                case "Завершен":
+                    if (docType == "Счет-фактура")
+                    {
+                        bmp1 = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.End);
+                        bmp1.MakeTransparent();
+                    }
+                    else
+                    {
+                        bmp1 = new System.Drawing.Bitmap((System.Drawing.Image)DEMO.Resources.Properties.Resource.send);
+                        bmp1.MakeTransparent();
+                    }
+                    break;
+                // Errors reuse the Deleted icon, so they look the same as deleted documents.
+                case "Ошибка":
+                    bmp1 = new System.Drawing.Bitmap((System.Drawing.Image)DEMO.Resources.Properties.Resource.Deleted);
+                    bmp1.MakeTransparent();
+                    break;
+
+                // Обрабатывается (Промежуточные статусы)
+                case "В обработке":
+                    if (docType == "Счет-фактура")
+                    {
+                        bmp1 = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.processDocument);
+                        bmp1.MakeTransparent();
+                    }
+                    else
+                    {
+                        bmp1 = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.processLetter);
+                        bmp1.MakeTransparent();
+                    }
+                    break;
+
+                // Если ничего не подходит
+                default: return null;
+            }
+            return bmp1;
+        }
+
+        public void SetView(DocumentView view)
+        {
+            _view = view;
+        }
+
+        /// <summary>
+        /// The document is registered under "edo:SelectedDocument" before the event is published,
+        /// so subscribers can already look it up in the item locator.
+        /// </summary>
+        public void OnSelectedDocument(DEMO.EDO.Common.IDocumentExchange doc)
+        {
+            _doc = doc;
+            _itemLoc.Add(_doc, "edo:SelectedDocument");
+            _eventAgg.Publication<SelectedChangedDocEventArgs>(this, new SelectedChangedDocEventArgs(_doc));
+        }
+
+        /// <summary>
+        /// Chooses the data source by the node's Name, not its displayed text. An unknown name
+        /// clears the grid.
+        /// </summary>
+        private void OnRefreshDocuments(object sender, EventArgs<System.Windows.Forms.TreeNode> e)
+        {
+            switch(e.Data.Name)
+            {
+                case "contractingPartiesSearch": _view.grid.DataSource = _repositoryPack.GetContractingPartiesSearch();
+                    break;
+
+                case "favoritesCounterparties": _view.grid.DataSource = _repositoryPack.GetSearchAgents();
+                    break;
+
+                case "dirtyDocumentsNode": _view.grid.DataSource = _repository.GetDirtyDocument(); 
+                    break;
+
+                case "dirtyDocumentsExchangesNode": _view.grid.DataSource = _repository.GetInProcessDocument(); 
+                    break;
+
+                case "finishedDocumentExchangesNode": _view.grid.DataSource = _repository.GetDoneDocument(); 
+                    break;
+
+                case "deletedDocumentsNode": _view.grid.DataSource = _repository.GetDeletedDocument(); 
+                    break;
+
+                case "errorProcessingMessagesNode": _view.grid.DataSource = _repository.GetErrorDocument(); 
+                    break;
+
+                default: _view.grid.DataSource = null;
+                    break;
+            }
+        }        
+    }
+}

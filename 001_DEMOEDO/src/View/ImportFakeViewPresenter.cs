@@ -1,0 +1,60 @@
+using System.Net.Mail;
+using System.Windows.Forms;
+
+using DEMO.Services;
+using DEMO.Utility.Services;
+using DEMO.Utility;
+using DEMO.EDO.Common;
+using DEMO.Utility.Forms;
+using DEMO.Common;
+
+
+namespace DEMO.EDO.View
+{
+    public class ImportFakeViewPresenter
+    {
+        IImportFakeView _view;
+        IServiceLocator _serLoc;
+        IItemLocator _itemLoc;
+        IShowService _showSer;
+
+        public ImportFakeViewPresenter(IServiceLocator serLoc, IItemLocator itemLoc)
+        {
+            _serLoc = serLoc;
+            _itemLoc = itemLoc;
+        }        
+
+        /// <summary>
+        /// Adds one row and puts the offered type in cell [0, 0], the first column of the first
+        /// row. The text box gets the same value, so it matches before any click.
+        /// </summary>
+        public void SetView(IImportFakeView view)
+        {
+            _view = view;
+
+            _view.grid.Rows.Add();
+            _view.grid[0, 0].Value = "Счет-фактура";
+            _view.txt.Text = "Счет-фактура";
+        }
+
+        public void CloseView()
+        {
+            _showSer = _serLoc.GetService<IShowService>();
+            _showSer.CloseActive();
+        }
+
+        public void SetDocument()
+        {
+            CloseView();
+        }
+
+        /// <summary>
+        /// Expects the click to be on a grid cell that holds a value. The cell's text becomes the
+        /// chosen type.
+        /// </summary>
+        public void GetDocType(object sender, DataGridViewCellEventArgs e)
+        {
+            _view.txt.Text = _view.grid[e.ColumnIndex, e.RowIndex].Value.ToString();
+        }       
+    }
+}

@@ -1,0 +1,141 @@
+using System.Drawing;
+using DEMO.FNS.Repository;
+using DEMO.Resources.Properties;
+using DEMO.Services;
+using DEMO.Utility;
+using DEMO.Utility.Services;
+using DEMO.FNS.Common;
+using DEMO.FNS.Events;
+using System.Windows.Forms;
+
+namespace DEMO.FNS.View
+{
+    public class DocumentViewPresenter : IDocumentViewPresenter<DocumentView>
+    {
+        private IServiceLocator _serLoc;
+
+        private IFNSDocumentRepository _repository;
+
+        private DocumentView _view;
+
+        private IDocument _doc;
+
+        private IItemLocator _itemLoc;
+
+        private IEventAggregator _eventAgg;
+        
+        private int widthFull;
+
+        private int heightFull;
+        
+        private IToolStripManagerService _tsms;
+
+        public DocumentViewPresenter(IServiceLocator serLoc, IItemLocator itemLoc)
+        {
+            this._itemLoc = itemLoc;
+            this._serLoc = serLoc;
+            this._repository = this._serLoc.GetService<IFNSDocumentRepository>();
+           
+             // The subscription starts in the constructor, but OnRefreshDocuments writes to _view.
+             // SetView must therefore run before any tree node event arrives.
+             this._eventAgg = this._serLoc.GetService<IEventAggregator>();
+             this._eventAgg.GetSubscription<EventArgs<TreeNode>>().Subscribe(OnRefreshDocuments);
+             _tsms = _serLoc.GetService<IToolStripManagerService>();
+        }
+        public void ShowSetDocument()
+        {
+        }
+        public void SetView(DocumentView view)
+        {
+            this._view = view;
+        }
+        public void OnSelectedDocument(IDocument doc)
+        {
+            // The document is registered in the item locator before the event is published, so
+            // handlers can already read it there. The toolbar is refreshed last.
+            this._doc = doc;
+            this._itemLoc.Add(this._doc, "fns:SelectedDocument");
+            this._eventAgg.Publication(this, new SelectedChangedDocEventArgs(this._doc));
+            this._tsms.Refresh();
+        }
+        public void SetImage(object sender, DataGridViewRowPrePaintEventArgs e)
+        {
+            // An icon is built only while the first cell is empty. Once it is set, later repaints
+            // of the row skip this.
+            if (this._view.grid.Rows[e.RowIndex].Cells[0].Value == null)
+            {
+                Bitmap bmpOut = new Bitmap(Resource.TaxXml16x16);
+                Bitmap outmessage = new Bitmap(Resource.OutMessage);
+                Bitmap take = new Bitmap(Resource.processing);
+                Bitmap sendByTax = new Bitmap(Resource.send);
+
+                // The state is read from _doc, the last selected document, not from the row being
+                // painted. OnSelectedDocument must have run before rows paint.
+                switch (this._doc.State)
+                {
+                    // "Принят" adds the processing mark and "Завершен" adds the send mark. Any
+                    // other state shows only the two base images.
+                    case "Принят":
+                        Bitmap tmpProc = this.DefaultImage(bmpOut, outmessage);
+                        Bitmap procRes = this.DefaultImage(tmpProc, take);
+                        this._view.grid.Rows[e.RowIndex].Cells[0].Value = procRes;
+                        return;
+                    case "Завершен":
+                        Bitmap tmpSED = this.DefaultImage(bmpOut, outmessage);
+                        Bitmap result = this.DefaultImage(tmpSED, sendByTax);
+                        this._view.grid.Rows[e.RowIndex].Cells[0].Value = result;
+                        return;
+                    default:
+                        Bitmap tmpDef = this.DefaultImage(bmpOut, outmessage);
+                        this._view.grid.Rows[e.RowIndex].Cells[0].Value = tmpDef;
+                        return;
+                }
+            }
+        }
+        private Bitmap DefaultImage(Bitmap bmp1, Bitmap bmp2)
+        {
+            // Places bmp2 to the right of bmp1 at its own size. For example, 16x16 and 10x12
+            // inputs give a 26x16 result, with bmp2 drawn at x = 16.
+            int totalwidth = bmp1.Width + bmp2.Width;
+            int maxHeight = System.Math.Max(bmp1.Height, bmp2.Height);
+            Bitmap bitmap = new Bitmap(totalwidth, maxHeight);
+            Graphics graphics = Graphics.FromImage(bitmap);
+            graphics.DrawImage(bmp1, 0, 0, bmp1.Width, bmp1.Height);
+            graphics.DrawImage(bmp2, bmp1.Width, 0);
+            bitmap.MakeTransparent();
+            return bitmap;
+        }
+        private void OnRefreshDocuments(object sender, EventArgs<TreeNode> e)
+        {
+            // The node name selects which repository list the grid shows. An unknown name empties
+            // the grid.
+            switch (e.Data.Name)
+            {
+                case "dirtyDocumentsNode":
+                    this._view.grid.DataSource = this._repository.GetDirtyDocument();
+                    break;
+                case "signedDocumentsNode":
+                    this._view.grid.DataSource = this._repository.GetSignatureDocument();
+                    break;
+                case "outgoingDocumentsNode":
+                    this._view.grid.DataSource = this._repository.GetOutGoingDocument();
+                    break;
+                case "sentDocumentsNode":
+                    this._view.grid.DataSource = this._repository.GetSendDocument();
+                    break;
+                case "processingDocumentsNode":
+                    this._view.grid.DataSource = this._repository.GetProcessingDocument();
+                    break;
+                case "acceptedDocumentsNode":
+                    this._view.grid.DataSource = this._repository.GetSendDocument();
+                    break;
+                case "trashDocumentsNode":
+                    this._view.grid.DataSource = this._repository.GetDeletedDocument();
+                    break;
+                default:
+                    this._view.grid.DataSource = null;
+                    break;
+            }
+        }
+    }
+}

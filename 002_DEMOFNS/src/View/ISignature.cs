@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+using DEMO.FNS.Common;
+
+
+namespace DEMO.FNS.View
+{
+    public interface ISignature
+    {
+        DataGridView grid { get; }
+    }
+}

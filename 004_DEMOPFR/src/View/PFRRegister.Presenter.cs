@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+using DEMO.Utility;
+using DEMO.Utility.Services;
+using DEMO.PFR.Common;
+using DEMO.PFR.Repository;
+
+namespace DEMO.PFR.View
+{
+    /// <summary>
+    /// Drives the package list window: packs are added from an imported file or from drafts, then
+    /// handed to the next wizard step or dropped.
+    /// </summary>
+    public class PFRexchangePresenter : IPFRexchangePresenter
+    {
+        #region Доступ к сервисам и методам
+        private PFRexchange _view;
+        private IServiceLocator _serLoc;
+        private IShowService _showSer;
+        private IPFRDocumentRepository _repository;
+        private IDocumentPack _docAtFile;
+        private List<IDocumentPack> _docPackList;
+        private IItemLocator _itemLoc;
+        # endregion Доступ к сервисам
+
+        /// <summary>
+        /// Published under "pfr:NextStepMaster" when the window closes, so the wizard can tell a
+        /// handoff from a cancel.
+        /// </summary>
+        private bool NextStepMaster = false;
+
+        public PFRexchangePresenter(IServiceLocator serLoc, IItemLocator itemLoc)
+        {
+            _serLoc = serLoc;
+            _itemLoc = itemLoc;
+            _repository = serLoc.GetService<IPFRDocumentRepository>();
+            _showSer = serLoc.GetService<IShowService>();
+            _docPackList = new List<IDocumentPack>();
+        }
+
+        Timer t;
+
+        public void SetView(PFRexchange view)
+        {
+            _view = view;
+        }
+
+        public void NotImplement()
+        {
+            MessageBox.Show("Недоступно в демо версии", "Фельдъегерь 3.0", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        /// <summary>
+        /// Cancel path: clears the flag and removes the stored list, so the next step sees no
+        /// packages.
+        /// </summary>
+        public void CloseView()
+        {
+            NextStepMaster = false;
+
+            _itemLoc.Add(NextStepMaster, "pfr:NextStepMaster");
+            _itemLoc.Remove("pfr:DocumentPack");
+
+            _showSer = _serLoc.GetService<IShowService>();
+            _showSer.CloseActive();
+        }
+
+        /// <summary>
+        /// Hands on every row shown in the grid, in grid order, not only the highlighted ones.
+        /// </summary>
+        public void SetDocument()
+        {
+            List<IDocumentPack> selList = new List<IDocumentPack>();
+
+            foreach (DataGridViewRow nav in _view.grid.Rows)
+            {
+                IDocumentPack navRow = nav.DataBoundItem as IDocumentPack;
+                selList.Add(navRow);
+             }
+
+            // The flag and list are stored before the window closes, so they are ready when the
+            // wizard reads them.
+            NextStepMaster = true;
+
+            _itemLoc.Add(NextStepMaster, "pfr:NextStepMaster");
+            _itemLoc.Add(selList, "pfr:DocumentPack");
+
+            _showSer = _serLoc.GetService<IShowService>();
+            _showSer.CloseActive();
+       }
+
+        public void AddDocumentAtFile()
+        {
+            ImportFakeViewPresenter _importPre = new ImportFakeViewPresenter(_serLoc, _itemLoc);
+            ImportFakeView _importView = new ImportFakeView(_importPre, _itemLoc);
+            _importView.ShowDialog();
+
+            // Only an OK result adds a pack, and each OK adds another entry.
+            if (_importView.DialogResult == DialogResult.OK)
+            {
+                _docAtFile = new DocumentPack("PFR-700-Y-2010-ORG-087-110-021733-DCK-00002-DPT-000000-DCK-00000.XML", DateTime.Now, "Пачка РСВ", "XML", "Черновик", "088-111-021379");
+                _docPackList.Add(_docAtFile);
+                _view.grid.DataSource = _docPackList;
+            }
+        }
+
+        public void AddDocumentAtDirty()
+        {
+            IFormStyle style = new FormStyle("Выбор черновика", new System.Drawing.Size(700, 315), 
+                FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);
+
+            // The draft presenter gets this same list, so drafts picked there are added to
+            // _docPackList.
+            DirtyPFRPresenter _dirtyPresenter = new DirtyPFRPresenter(_serLoc, _itemLoc, _docPackList);
+            DirtyPFR _dirtyView = new DirtyPFR(_dirtyPresenter);
+             _showSer.Show(_dirtyView, style);
+             
+            //Костыль для обновления грида в DirtyPFRexchangePresenter, но это уже происходит в другом окне
+            t = new Timer();
+            t.Tick += new EventHandler(t_Tick);
+            t.Interval = 100;
+            t.Start();
+        }
+
+        void t_Tick(object sender, EventArgs e)
+        {
+            // Stopped first so the rebind runs once.
+            t.Stop();
+            _view.grid.DataSource = _docPackList;
+            _view.grid.Refresh();
+        }      
+    }
+}

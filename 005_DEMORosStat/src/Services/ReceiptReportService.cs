@@ -1,0 +1,52 @@
+using RosStat.Properties;
+using DEMO.RosStat.View;
+using DEMO.RosStat.Common;
+
+namespace DEMO.RosStat.Services
+{
+	public class ReceiptReportService
+	{
+		string infoTextKey = "";
+
+		public ReceiptReportService()
+		{
+		}
+
+		public void GetReport(IDocumentTransaction transaction, IDocumentExchange docExch)
+		{
+			// Transactions still in the "Ожидание" state show no dialog at all.
+			if (transaction.state != "Ожидание")
+			{
+
+				// An unmatched header leaves infoTextKey as set by the previous call on this
+				// instance, or empty on the first call.
+				switch (transaction.header)
+				{
+					case "Подтверждение":
+						infoTextKey = string.Format(Resources.OperatorConfirmation, docExch.createDate, docExch.ID, docExch.ReportType);
+						break;
+					case "Извещение":
+						infoTextKey = string.Format(Resources.IzvReceipt, docExch.ID, docExch.ReportType);
+						break;
+					// These four headers share one message built from ReportType, Year and
+					// NumberKvartal.
+					case "Бухгалтерский отчет":
+						infoTextKey = string.Format(Resources.Report, docExch.ReportType, docExch.Year, docExch.NumberKvartal);
+						break;
+					case "Письмо":
+						infoTextKey = string.Format(Resources.Report, docExch.ReportType, docExch.Year, docExch.NumberKvartal);
+						break;
+					case "Oтчет":
+						infoTextKey = string.Format(Resources.Report, docExch.ReportType, docExch.Year, docExch.NumberKvartal);
+						break;
+					case "Статистический отчет":
+						infoTextKey = string.Format(Resources.Report, docExch.ReportType, docExch.Year, docExch.NumberKvartal);
+						break;
+				}
+				
+				ReceiptView form = new ReceiptView(infoTextKey);
+				form.ShowDialog();
+			}
+		}
+	}
+}

@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+using DEMO.RosStat.Common;
+
+namespace DEMO.RosStat.View
+{
+    /// <summary>
+    /// Exposes its WinForms grid directly to the presenter.
+    /// </summary>
+    public interface IDocumentPackView
+    {
+        DataGridView grid { get; }
+    }
+}
