@@ -37,6 +37,8 @@ namespace DEMO.Shell
             Services.Register<IResourceService>(new ResourceService(typeof(Resource).Assembly));
             Services.Register<ICompositeTreeView>(new CompositeTreeView(_treeViewWorkSpace));
 
+            // The modules, one line each, in tab order.
+
             _tabs.SelectedIndexChanged += (sender, e) => ShowModule();
             ShowModule();
         }
