@@ -204,12 +204,12 @@ namespace DEMO.Tests
         [Fact]
         public void WorkspaceCloseKeepsTheSmartPartForAnotherShow()
         {
-            IWorkspace space = _shell.Services.GetService<IWorkSpaceLocator>().GetWorkSpace("contentSpace");
+            DeckWorkspace space = (DeckWorkspace)_shell.Services.GetService<IWorkSpaceLocator>().GetWorkSpace("contentSpace");
             UserControl first = new UserControl();
             UserControl second = new UserControl();
             space.Show(first);
             space.Show(second);
-            Assert.True(second.Visible && !first.Visible);
+            Assert.Same(second, space.ActiveSmartPart);
 
             space.Close(second);
             Assert.DoesNotContain(second, space.SmartParts);
