@@ -1,0 +1,21 @@
+using DEMO.Infrastructure.Module;
+
+namespace DEMO.FSS.View
+{
+    /// <summary>Сообщения выбранного обмена.</summary>
+    public class DocumentExchangeView : GridViewBase
+    {
+        public DocumentExchangeView(DocumentExchangeViewPresenter presenter)
+        {
+            InitializeComponent();
+            presenter.SetView(this);
+        }
+
+        private void InitializeComponent()
+        {
+            GridColumns.AddIcon(grid, "icon");
+            GridColumns.Add(grid, "header", "Сообщение", "createDate", "Дата", "state", "Состояние",
+                "type", "Тип", "signType", "Подпись");
+        }
+    }
+}

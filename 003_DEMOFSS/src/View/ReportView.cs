@@ -1,0 +1,15 @@
+using DEMO.Infrastructure.Module;
+
+namespace DEMO.FSS.View
+{
+    /// <summary>Журнал выполненного действия; строки выводит таймер представителя.</summary>
+    public class ReportView : ReportViewBase, IReportView
+    {
+        public ReportView(IReportPresenter presenter)
+            : base(presenter.CloseView, presenter.TimerTick)
+        {
+            presenter.SetView(this);
+            Shown += (sender, e) => presenter.StartTimer();
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using CompositeUI;
+using DEMO.Infrastructure.Module;
+
+namespace DEMO.FSS.View
+{
+    /// <summary>Сведения о выбранном обмене: вкладки сообщений и пакетов.</summary>
+    public class TabDocExSpace : TabDocExSpaceBase, ITabDocExSpace
+    {
+        private IWorkspace _exchange;
+        private IWorkspace _docx;
+
+        public TabDocExSpace(TabDocExSpacePresenter presenter)
+        {
+            InitializeComponent();
+            presenter.SetView(this);
+        }
+
+        public IWorkspace exchange
+        {
+            get { return _exchange; }
+        }
+
+        public IWorkspace docx
+        {
+            get { return _docx; }
+        }
+
+        private void InitializeComponent()
+        {
+            _exchange = AddTab("Сообщения");
+            _docx = AddTab("Пакеты");
+        }
+    }
+}
