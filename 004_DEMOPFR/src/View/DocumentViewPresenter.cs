@@ -98,6 +98,11 @@ namespace DEMO.PFR.View
             _eventAgg.Publication(this, new SelectedChangedDocEventArgs(_doc));
         }
 
+        public void OnSelectedDocumentPack(IDocumentPack pack)
+        {
+            _itemLoc.Add(pack, "pfr:SelectedDocumentPack");
+        }
+
         private void OnRefreshDocuments(object sender, EventArgs<TreeNode> e)
         {
             // Pack nodes read from the pack repository, exchange nodes from the document

@@ -28,6 +28,8 @@ namespace DEMO.PFR.View
             _docAtFile = new DocumentPack("PFR-700-Y-2010-ORG-000-000-000001-DCK-00002-DPT-000000-DCK-00000.XML",
                 DateTime.Now, "Пачка РСВ", "XML", "Черновик", "000-000-000002");
             _docPackList.Add(_docAtFile);
+            // Handed on: the pack added on OK is the one shown here.
+            _itemLoc.Add(_docPackList, "pfr:ListDocumentPack");
 
             view.grid.Rows.Add();
 

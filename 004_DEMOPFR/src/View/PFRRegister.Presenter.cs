@@ -100,9 +100,10 @@ namespace DEMO.PFR.View
             // Only an OK result adds a pack, and each OK adds another entry.
             if (_importView.DialogResult == DialogResult.OK)
             {
-                _docAtFile = new DocumentPack("PFR-700-Y-2010-ORG-087-110-021733-DCK-00002-DPT-000000-DCK-00000.XML", DateTime.Now, "Пачка РСВ", "XML", "Черновик", "088-111-021379");
+                _docAtFile = _itemLoc.GetItem<List<IDocumentPack>>("pfr:ListDocumentPack")[0];
                 _docPackList.Add(_docAtFile);
-                _view.grid.DataSource = _docPackList;
+                // A copy each time: the grid ignores the list it already shows.
+                _view.grid.DataSource = new List<IDocumentPack>(_docPackList);
             }
         }
 
@@ -128,7 +129,7 @@ namespace DEMO.PFR.View
         {
             // Stopped first so the rebind runs once.
             t.Stop();
-            _view.grid.DataSource = _docPackList;
+            _view.grid.DataSource = new List<IDocumentPack>(_docPackList);
             _view.grid.Refresh();
         }      
     }

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace DEMO.PFR.Activity
+{
+    public interface IActivity
+    {
+        void Run();
+        IEnumerable<string> processing { get; }
+    }
+}

@@ -1,0 +1,10 @@
+using CompositeUI;
+
+namespace DEMO.PFR
+{
+    public interface IContentView
+    {
+        IWorkspace gridView { get; }
+        IWorkspace tabControl { get; }
+    }
+}

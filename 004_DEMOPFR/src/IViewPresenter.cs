@@ -1,0 +1,7 @@
+namespace DEMO.PFR
+{
+    public interface IViewPresenter<T>
+    {
+        void SetView(T IView);
+    }
+}

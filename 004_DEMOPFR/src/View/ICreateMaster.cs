@@ -1,0 +1,9 @@
+using CompositeUI;
+
+namespace DEMO.PFR.View
+{
+    public interface ICreateMaster
+    {
+        IWorkspace contentSpace { get; }
+    }
+}

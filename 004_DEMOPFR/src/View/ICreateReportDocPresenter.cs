@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+using DEMO.PFR.Common;
+
+namespace DEMO.PFR.View
+{
+    public interface ICreateReportDocPresenter
+    {
+        void SetView(CreateReportDoc IView);
+        void CloseView();
+        void DocumentView();
+        void SetSelectedDocument(IDocumentDefault defDoc);
+        void SelectDocument();
+        void GetImage(DataGridViewRowPrePaintEventArgs e);
+    }
+}

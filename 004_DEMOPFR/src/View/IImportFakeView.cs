@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace DEMO.PFR.View
+{
+    public interface IImportFakeView
+    {
+        DataGridView grid { get; }
+    }
+}
