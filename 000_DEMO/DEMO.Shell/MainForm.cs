@@ -1,9 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using CompositeUI;
 using DEMO.FSS;
 using DEMO.Infrastructure.Module;
+using DEMO.PFR;
 using DEMO.Services;
 using DEMO.Utility;
 using DEMO.Utility.Services;
@@ -40,7 +42,10 @@ namespace DEMO.Shell
 
             // The modules, one line each, in tab order.
             AddModule("ФСС", new FSSModule(Services));
+            AddModule("ПФР", new PFRModule(Services));
 
+            // The tab control reports a selection only once its window exists.
+            IntPtr tabsWindow = _tabs.Handle;
             _tabs.SelectedIndexChanged += (sender, e) => ShowModule();
             ShowModule();
         }

@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: DEMO.Tests.ResetDialogs]
 
 namespace DEMO.Tests
 {
@@ -78,9 +80,20 @@ namespace DEMO.Tests
             return null;
         }
 
+        private static readonly List<Timer> _pending = new List<Timer>();
+
+        /// <summary>Drops the answers a previous test queued but never used.</summary>
+        public static void Reset()
+        {
+            foreach (Timer timer in _pending)
+                timer.Stop();
+            _pending.Clear();
+        }
+
         private static void Poll(Func<bool> ready, Action action)
         {
             Timer timer = new Timer { Interval = 50 };
+            _pending.Add(timer);
             DateTime deadline = DateTime.Now.AddSeconds(20);
             timer.Tick += (sender, e) =>
             {
@@ -98,6 +111,19 @@ namespace DEMO.Tests
                 }
             };
             timer.Start();
+        }
+    }
+}
+
+namespace DEMO.Tests
+{
+    /// <summary>Each test starts with no answer queued by an earlier one.</summary>
+    [AttributeUsage(AttributeTargets.Assembly)]
+    public sealed class ResetDialogsAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+    {
+        public override void Before(System.Reflection.MethodInfo methodUnderTest)
+        {
+            Dialogs.Reset();
         }
     }
 }

@@ -204,7 +204,7 @@ namespace DEMO.Tests
         [Fact]
         public void WorkspaceCloseKeepsTheSmartPartForAnotherShow()
         {
-            DeckWorkspace space = (DeckWorkspace)_shell.Services.GetService<IWorkSpaceLocator>().GetWorkSpace("contentSpace");
+            DeckWorkspace space = new DeckWorkspace();
             UserControl first = new UserControl();
             UserControl second = new UserControl();
             space.Show(first);

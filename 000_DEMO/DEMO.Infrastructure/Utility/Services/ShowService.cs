@@ -18,9 +18,19 @@ namespace DEMO.Utility.Services
                 // before the dialog is disposed, so the module can show it again later.
                 control.Dock = DockStyle.Fill;
                 form.Controls.Add(control);
-                form.ShowDialog();
+                form.ShowDialog(TopForm());
                 form.Controls.Remove(control);
             }
+        }
+
+        /// <summary>The form the dialog centres on: the top-most visible one, if any.</summary>
+        private static Form TopForm()
+        {
+            FormCollection forms = Application.OpenForms;
+            for (int i = forms.Count - 1; i >= 0; i--)
+                if (forms[i].Visible)
+                    return forms[i];
+            return null;
         }
 
         public void CloseActive()
