@@ -33,6 +33,7 @@ namespace DEMO.EDO.Common
            _state = State;
            _knd = Knd;
            _version = Version;
+           _signedType = signedType;
            _id = id;
            // Lists are kept by reference, so caller changes show up here. The activities read the
            // last item, so the list must not be empty.

@@ -59,8 +59,10 @@ namespace DEMO.EDO.View
         }
         public void CloseView()
         {
-            // Closing this way drops the pending document without adding it to the repository.
+            // Closing this way drops the pending document without adding it to the repository,
+            // and leaves no selected document behind that would read as saved.
             _itemLoc.Remove("edo:Document");
+            _itemLoc.Remove("edo:SelectedDocument");
             _showSer = _serLoc.GetService<IShowService>();
             _showSer.CloseActive();
         }

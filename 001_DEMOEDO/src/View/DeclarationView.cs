@@ -1,0 +1,37 @@
+using System.Windows.Forms;
+using DEMO.Infrastructure.Module;
+
+namespace DEMO.EDO.View
+{
+    /// <summary>Editor of the new document: save adds it to the drafts, cancel drops it.</summary>
+    public class DeclarationView : DeclarationViewBase, IDeclarationView
+    {
+        public DeclarationView(IDeclarationViewPresenter presenter)
+        {
+            InitializeComponent(presenter);
+            presenter.SetView(this);
+        }
+
+        public Panel panelRazdelov
+        {
+            get { return SectionPanel; }
+        }
+
+        public ToolStripButton AddFiles
+        {
+            get { return AddFileButton; }
+        }
+
+        private void InitializeComponent(IDeclarationViewPresenter presenter)
+        {
+            // The show service puts the view in a dialog of its own, so it is no window itself.
+            TopLevel = false;
+            FormBorderStyle = FormBorderStyle.None;
+            Visible = true;
+            // Mono disables every open form but the modal dialog, this one too though it sits in it.
+            EnabledChanged += (sender, e) => Enabled = true;
+            AddSection("Титульный лист").Click += (sender, e) => presenter.ShowTitle();
+            Controls.Add(ViewLayout.Bar(DockStyle.Bottom, ViewLayout.Button("Сохранить", presenter.SetDocument), ViewLayout.Button("Отмена", presenter.CloseView)));
+        }
+    }
+}
