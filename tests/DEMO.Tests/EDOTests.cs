@@ -125,9 +125,9 @@ namespace DEMO.Tests
         public void CreateAsksForAPartnerFirstThenMakesADraftOfTheChosenKind()
         {
             List<string> dialogs = new List<string>();
-            Dialogs.OnNextDialog(f => { dialogs.Add(f.Text); Dialogs.Click(f, "OK"); });
+            Dialogs.OnNextDialog(f => { dialogs.Add(f.GetType().Name); Dialogs.Click(f, "OK"); });
             Click("edo:Create");
-            Assert.Equal(new[] { "Фельдъегерь 3.0" }, dialogs);
+            Assert.Equal(new[] { "MessageBoxForm" }, dialogs);
             Assert.Empty(Repository.GetAll());
 
             Dialogs.Click(Search("Север"), "Добавить");
