@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using CompositeUI;
+using DEMO.EDO;
 using DEMO.FSS;
 using DEMO.Infrastructure.Module;
 using DEMO.PFR;
@@ -41,6 +42,7 @@ namespace DEMO.Shell
             Services.Register<ICompositeTreeView>(new CompositeTreeView(_treeViewWorkSpace));
 
             // The modules, one line each, in tab order.
+            AddModule("ЭДО", new EDOModule(Services));
             AddModule("ФСС", new FSSModule(Services));
             AddModule("ПФР", new PFRModule(Services));
 

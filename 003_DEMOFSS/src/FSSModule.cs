@@ -200,10 +200,10 @@ namespace DEMO.FSS
         public void OnCreateDoc()
         {
             _itemLoc.Remove("fss:SelectedDocument");
-            bool next;
-            using (DeclarationView declaration = new DeclarationView(new DeclarationViewPresenter(_serLoc, _itemLoc)))
-                next = declaration.ShowDialog() == DialogResult.OK;
-            if (next)
+            DeclarationView declaration = new DeclarationView(new DeclarationViewPresenter(_serLoc, _itemLoc));
+            _showSer.Show(declaration, new FormStyle("Расчет Форма-4 ФСС РФ", new Size(820, 600),
+                FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent));
+            if (declaration.Next)
             {
                 IFormStyle fs = new FormStyle("Мастер создания документооборота ФСС", new Size(820, 510),
                     FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);

@@ -114,7 +114,7 @@ namespace DEMO.Tests
             System.Drawing.Image section = null;
             Dialogs.OnNextDialog(declaration =>
             {
-                PictureBox page = ((DeclarationView)declaration).pictureBox;
+                PictureBox page = declaration.Controls.OfType<DeclarationView>().Single().pictureBox;
                 page.Image = null;
                 Dialogs.Click(declaration, "Раздел 1");
                 section = page.Image;

@@ -106,7 +106,7 @@ namespace DEMO.Tests
         {
             ProbeModule module = CreateModule();
             ICompositeTreeView composite = _shell.Services.GetService<ICompositeTreeView>();
-            Assert.Null(composite.GetTreeNodebyName("deletedDocumentsNode"));
+            Assert.NotSame(module.Tree.Presenter.FindNode("deletedDocumentsNode"), composite.GetTreeNodebyName("deletedDocumentsNode"));
 
             _shell.Services.GetService<IWorkSpaceLocator>().GetWorkSpace("treeViewWorkSpace").Show(module.Tree);
 

@@ -7,7 +7,7 @@ namespace DEMO.Infrastructure.Module
     /// Editor of a form: a tool strip with "Добавить файл", the buttons of the form's pages on
     /// the left and the picture of the page shown.
     /// </summary>
-    public class DeclarationViewBase : Form
+    public class DeclarationViewBase : UserControl
     {
         private PictureBox _pictureBox;
         private FlowLayoutPanel _sections;
@@ -49,9 +49,7 @@ namespace DEMO.Infrastructure.Module
             _sections = new FlowLayoutPanel { Dock = DockStyle.Left, Width = 160, FlowDirection = FlowDirection.TopDown };
             _pictureBox = new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom, BackColor = Color.White };
             Controls.AddRange(new Control[] { _pictureBox, _sections, strip });
-            ClientSize = new Size(800, 560);
-            StartPosition = FormStartPosition.CenterParent;
-            ShowInTaskbar = false;
+            Size = new Size(800, 560);
         }
     }
 }

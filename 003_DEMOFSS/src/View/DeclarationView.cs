@@ -15,9 +15,11 @@ namespace DEMO.FSS.View
             presenter.SetView(this);
         }
 
+        /// <summary>True when the view was left by "Далее".</summary>
+        public bool Next { get; private set; }
+
         private void InitializeComponent(IDeclarationViewPresenter<IDeclarationView> presenter)
         {
-            Text = "Расчет Форма-4 ФСС РФ";
             AddFileButton.Visible = false;
             AddSection("Титульный лист").Click += (sender, e) => presenter.ShowTitle();
             AddSection("Раздел 1").Click += (sender, e) => presenter.ShowRazdel1();
@@ -28,7 +30,9 @@ namespace DEMO.FSS.View
             AddSection("Раздел 6").Click += (sender, e) => presenter.ShowRazdel6();
             AddSection("Раздел 7").Click += (sender, e) => presenter.ShowRazdel7();
             AddSection("Сохранить").Click += (sender, e) => presenter.CloseView();
-            AddSection("Далее").DialogResult = DialogResult.OK;
+            Button next = AddSection("Далее");
+            next.DialogResult = DialogResult.OK;
+            next.Click += (sender, e) => Next = true;
         }
     }
 }
