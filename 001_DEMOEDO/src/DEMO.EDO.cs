@@ -533,7 +533,7 @@ namespace DEMO.EDO
             _receiveAct.Run();
             IEnumerable<IActivity> stateStory = new List<IActivity>() { _receiveAct };
             IReportPresenter presenter = new ReportViewPresenter(_serLoc, stateStory);
-            new ReportView(presenter) { Text = "Прием почты" }.ShowDialog();
+            new ReportView(presenter) { Text = "Обмен почтой" }.ShowDialog();
             _tsms.Refresh();
             if (doc != null && doc.State == "Завершен")
                 _treeview.Presenter.NavigateTo("finishedDocumentExchangesNode");
@@ -555,7 +555,7 @@ namespace DEMO.EDO
             _sendAct.Run();
             IEnumerable<IActivity> stateStory = new List<IActivity>() { _sendAct };
             IReportPresenter presenter = new ReportViewPresenter(_serLoc, stateStory);
-            new ReportView(presenter) { Text = "Отправка почты" }.ShowDialog();
+            new ReportView(presenter) { Text = "Обмен почтой" }.ShowDialog();
             _tsms.Refresh();
             if (doc != null && doc.State == "Завершен")
                 _treeview.Presenter.NavigateTo("finishedDocumentExchangesNode");

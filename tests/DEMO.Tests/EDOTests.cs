@@ -200,7 +200,7 @@ namespace DEMO.Tests
                 Click(command);
             }
 
-            Assert.Equal(new[] { "Подготовка к отправке документа", "Отправка почты", "Прием почты", "Обмен почтой" }, reports);
+            Assert.Equal(new[] { "Подготовка к отправке документа", "Обмен почтой", "Обмен почтой", "Обмен почтой" }, reports);
             Assert.Equal(new[] { "Отправлено", "Получено", "Отправлено" }, doc.DocumentTransactions.Select(t => t.state));
             Assert.Equal(new object[] { StateNames.Send, "finishedDocumentExchangesNode" }, new object[] { doc.State, SelectedNode });
             Assert.Equal("Завершенные (1)", Tree.Presenter.FindNode("finishedDocumentExchangesNode").Text);
