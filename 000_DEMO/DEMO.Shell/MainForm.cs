@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using CompositeUI;
 using DEMO.Infrastructure.Module;
+using DEMO.RosStat;
 using DEMO.Services;
 using DEMO.Utility;
 using DEMO.Utility.Services;
@@ -38,6 +39,7 @@ namespace DEMO.Shell
             Services.Register<ICompositeTreeView>(new CompositeTreeView(_treeViewWorkSpace));
 
             // The modules, one line each, in tab order.
+            AddModule("Росстат", new FSGSModule(Services));
 
             _tabs.SelectedIndexChanged += (sender, e) => ShowModule();
             ShowModule();

@@ -25,10 +25,9 @@ namespace DEMO.RosStat
         private string _fixName = "0614046_2_4__0000000_0_0__20140228_der3324f0-433e-f560r4-46de30r-3ret98939359.xml";
         private string _fixReportType = ReportType.Report;
         /// <summary>
-        /// Taken once per instance from the current culture's date-time string. Remove throws if
-        /// that string is shorter than 18 characters.
+        /// Taken once per instance: today's date in the current culture's short form.
         /// </summary>
-        private string _fixDate = DateTime.Now.ToString().Remove(10, 8);
+        private string _fixDate = DateTime.Now.ToShortDateString();
         private string _xml = "XML";
 
         #endregion

@@ -225,7 +225,14 @@ namespace DEMO.RosStat
                     break;
             }
             OnRePaint();
+            // The commands act on the selection of the list this node shows: the lists select
+            // their first row as they are filled, and the selection of the list not shown (filled
+            // too, or left from another node) is dropped.
+            _itemLoc.Remove("RosStat:SelectedDocument");
+            _itemLoc.Remove("RosStat:SelectedDirtyDocument");
             OnRefreshDocument(e);
+            _itemLoc.Remove(e.Data.Name == "dirtyDocumentNode" || e.Data.Name == "deletedDocumentNode"
+                ? "RosStat:SelectedDocument" : "RosStat:SelectedDirtyDocument");
             _tsms.Refresh();
         }
         //-------------------------------------------------------------------------
@@ -321,6 +328,7 @@ namespace DEMO.RosStat
                                     _itemLoc.Remove("RosStat:Document");
                                     _itemLoc.Remove("RosStat:DocumentPack");
                                 }
+                                _itemLoc.Remove("RosStat:NextStepMaster");
                                 // An exchange left in the draft state goes to the drafts node. Any
                                 // other state runs Express, which signs and may send it at once.
                                 if (_itemLoc.GetItem<IDocumentExchange>("RosStat:SelectedDocument").State == "Черновик")
@@ -435,6 +443,7 @@ namespace DEMO.RosStat
                             _documentRepository.Remove(_itemLoc.GetItem<Document>("RosStat:SelectedDirtyDocument"));
                             _itemLoc.Remove("RosStat:DocumentPack");
                         }
+                        _itemLoc.Remove("RosStat:NextStepMaster");
                         // The exchange state read below decides between the drafts node and an
                         // immediate Express.
                         _documentRepository.Remove(_itemLoc.GetItem<Document>("RosStat:SelectedDirtyDocument"));
@@ -481,7 +490,8 @@ namespace DEMO.RosStat
         {
             IActivity sgn = new SignedActivity(_repository.GetDirtyDocument(), _serLoc);
             sgn.Run();
-            if (_itemLoc.GetItem<IDocumentExchange>("RosStat:SelectedDocument").State == "Подписан")
+            IDocumentExchange doc = _itemLoc.GetItem<IDocumentExchange>("RosStat:SelectedDocument");
+            if (doc != null && doc.State == "Подписан")
             {
                 IReportPresenter rep = new ReportViewPresenter(_serLoc, sgn);
                 ReportView report = new ReportView(rep);
@@ -536,9 +546,8 @@ namespace DEMO.RosStat
             report.ShowDialog();
             _tsms.Refresh();
 
-            // A "Завершен" exchange goes to the processing node, and anything else to the signed
-            // node.
-            if (doc != null && doc.State == "Завершен")
+            // A sent exchange goes to the processing node, and anything else to the signed node.
+            if (doc != null && doc.State == "Отправлен/Принят")
                 _treeview.Presenter.NavigateTo("processingDocumentExchangesNode");
             else
                 _treeview.Presenter.NavigateTo("signedDocumentExchangesNode");

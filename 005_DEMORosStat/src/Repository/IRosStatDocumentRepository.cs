@@ -1,13 +1,20 @@
+using System.Collections.Generic;
 using DEMO.RosStat.Common;
+using DEMO.RosStat.Repository;
 using DEMO.Utility;
 
 namespace DEMO.RosStat.Repository
 {
     /// <summary>
-    /// Declares nothing of its own; it joins the two generic repository contracts for
-    /// IDocumentExchange.
+    /// Adds six category queries over exchange documents to the combined repository contracts.
     /// </summary>
-    public interface IRosStatDocumentRepository: IRepository<IDocumentExchange>, IStaticRepository<IDocumentExchange>
+    public interface IRosStatDocumentRepository : IRepository<IDocumentExchange>, IStaticRepository<IDocumentExchange>
     {
+        IEnumerable<IDocumentExchange> GetDirtyDocument();
+        IEnumerable<IDocumentExchange> GetSignatureDocument();
+        IEnumerable<IDocumentExchange> GetInProcessDocument();
+        IEnumerable<IDocumentExchange> GetDoneDocument();
+        IEnumerable<IDocumentExchange> GetDeletedDocument();
+        IEnumerable<IDocumentExchange> GetErrorDocument();
     }
 }

@@ -46,8 +46,8 @@ namespace DEMO.RosStat.View
 
         public void OnSetSelectedDocument(Document docPack)
         {
-            // The rest of the app looks up the chosen pack by this key.
-            _itemLoc.Add(docPack, "RosStat:SelectedDocumentPack");
+            // The commands and the tool strip look up the chosen form by this key.
+            _itemLoc.Add(docPack, "RosStat:SelectedDirtyDocument");
         }
 
         #endregion

@@ -1,0 +1,15 @@
+using DEMO.Infrastructure.Module;
+
+namespace DEMO.RosStat.View
+{
+    /// <summary>Report of a signing or mail run: the run's log appears line by line.</summary>
+    public class ReportView : ReportViewBase, IReportView
+    {
+        public ReportView(IReportPresenter presenter)
+            : base(presenter.CloseView, presenter.TimerTick)
+        {
+            presenter.SetView(this);
+            Shown += (sender, e) => presenter.StartTimer();
+        }
+    }
+}

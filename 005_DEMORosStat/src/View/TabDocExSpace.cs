@@ -1,0 +1,34 @@
+using CompositeUI;
+using DEMO.Infrastructure.Module;
+
+namespace DEMO.RosStat.View
+{
+    /// <summary>Details of the selected exchange: its messages and its pack of documents.</summary>
+    public class TabDocExSpace : TabDocExSpaceBase, ITabDocExSpace
+    {
+        private IWorkspace _exchange;
+        private IWorkspace _docx;
+
+        public TabDocExSpace(TabDocExSpacePresenter presenter)
+        {
+            InitializeComponent();
+            presenter.SetView(this);
+        }
+
+        public IWorkspace exchange
+        {
+            get { return _exchange; }
+        }
+
+        public IWorkspace docx
+        {
+            get { return _docx; }
+        }
+
+        private void InitializeComponent()
+        {
+            _exchange = AddTab("Документооборот");
+            _docx = AddTab("Пакет документов");
+        }
+    }
+}
