@@ -7,6 +7,7 @@ using DEMO.EDO;
 using DEMO.FSS;
 using DEMO.Infrastructure.Module;
 using DEMO.PFR;
+using DEMO.RosStat;
 using DEMO.Services;
 using DEMO.Utility;
 using DEMO.Utility.Services;
@@ -45,6 +46,7 @@ namespace DEMO.Shell
             AddModule("ЭДО", new EDOModule(Services));
             AddModule("ФСС", new FSSModule(Services));
             AddModule("ПФР", new PFRModule(Services));
+            AddModule("Росстат", new FSGSModule(Services));
 
             // The tab control reports a selection only once its window exists.
             IntPtr tabsWindow = _tabs.Handle;
