@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using CompositeUI;
+using DEMO.FNS;
 using DEMO.Infrastructure.Module;
 using DEMO.Services;
 using DEMO.Utility;
@@ -38,6 +39,7 @@ namespace DEMO.Shell
             Services.Register<ICompositeTreeView>(new CompositeTreeView(_treeViewWorkSpace));
 
             // The modules, one line each, in tab order.
+            AddModule("ФНС", new FNSModule(Services));
 
             _tabs.SelectedIndexChanged += (sender, e) => ShowModule();
             ShowModule();

@@ -7,7 +7,7 @@ namespace DEMO.FNS
     /// <summary>
     /// Closing delegates to the show service, which closes whichever view is active.
     /// </summary>
-    public class AnalysePresenter
+    public class AnalysePresenter : IAnalysePresenter<IAnalyse>
     {
         IServiceLocator _serLoc;
         IShowService _showSer;

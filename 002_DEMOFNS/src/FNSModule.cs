@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using CompositeUI;
 using DEMO.FNS.Activity;
 using DEMO.FNS.Common;
 using DEMO.FNS.Repository;
@@ -79,6 +80,7 @@ namespace DEMO.FNS
             _serLoc.Register<ReceiptReportService>(_receiptserv);
 
             _serLoc.Register<IToolStripManagerService>(_tsms);
+            _serLoc.Register<IItemLocator>(_itemLoc);
             _serLoc.Register<IStaticRepository<IDocumentInfo>>(new StaticRepository());
             _serLoc.Register<IFNSDocumentRepository>(new docRepository());
             _serLoc.Register<IStaticRepository<IVerification>>(new StaticVerificationRepository());
@@ -585,6 +587,7 @@ namespace DEMO.FNS
                 else
                 {
                     doc.State = "Удален";
+                    _serLoc.GetService<IHistoryManager>().AddRecord(doc, HistoryType.Delete);
                     _tsms.Refresh();
                     _treeview.Presenter.NavigateTo("trashDocumentsNode");
                 }
@@ -623,8 +626,8 @@ namespace DEMO.FNS
         [CommandHandler("fns:SignatureAll")]
         public void OnSignatureAll()
         {
-            // Signs every draft document. The report check below still looks only at the selected
-            // document's state.
+            // Signs every draft document. The report follows when the signing has run, i.e. the
+            // activity has a log.
             IActivity act = new SignedActivity(_repository.GetDirtyDocument(), _serLoc);
             IFormStyle formStyle =
                 new FormStyle("Выбор сертификата подписи", new Size(785, 160),
@@ -634,7 +637,7 @@ namespace DEMO.FNS
             Signature ui = new Signature(p);
             _showSer = _serLoc.GetService<IShowService>();
             _showSer.Show(ui, formStyle);
-            if (_itemLoc.GetItem<IDocument>("fns:SelectedDocument").State == "Подписан")
+            if (act.processing != null)
             {
                 IReportPresenter rep = new ReportViewPresenter(_serLoc, act);
                 ReportView repUi = new ReportView(rep);

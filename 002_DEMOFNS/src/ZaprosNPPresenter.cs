@@ -36,8 +36,9 @@ namespace DEMO.FNS
             // stored, published as "fns:SelectedDocument", and then the active view is closed.
             BindingDocument binding = new BindingDocument(this._docInfo, "Запрос налогоплательщика", this._serLoc);
             this._repository = this._serLoc.GetService<IFNSDocumentRepository>();
-            this._repository.Add(binding.CreateDocument());
-            this._itemLoc.Add(binding.CreateDocument(), "fns:SelectedDocument");
+            IDocument doc = binding.CreateDocument();
+            this._repository.Add(doc);
+            this._itemLoc.Add(doc, "fns:SelectedDocument");
             this._showSer = this._serLoc.GetService<IShowService>();
             this._showSer.CloseActive();
         }

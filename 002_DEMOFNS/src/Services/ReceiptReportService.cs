@@ -35,23 +35,23 @@ namespace DEMO.FNS.Services
                     FormShow();
                     break;
                 case "Извещение о получении":
-                    // Remove(10, 7) drops seven characters starting at index 10 of the
-                    // culture-formatted date. The text must be at least 17 characters long, or
-                    // Remove throws ArgumentOutOfRangeException.
-                    infoTextKey = string.Format(Resources.Izv, "Извещение о получении", docExch.DateStart.ToString().Remove(10, 7));
+                    // Remove(10) keeps the date part (dd.MM.yyyy) of the culture-formatted date
+                    // and time. The text must be at least 10 characters long, or Remove throws
+                    // ArgumentOutOfRangeException.
+                    infoTextKey = string.Format(Resources.Izv, "Извещение о получении", docExch.DateStart.ToString().Remove(10));
                     FormShow();
                     break;
                 case "Извещение о получении (Извещение о получении)":
-                    infoTextKey = string.Format(Resources.Izv, "Извещение о получении (Извещение о получении)", docExch.DateStart.ToString().Remove(10, 7));
+                    infoTextKey = string.Format(Resources.Izv, "Извещение о получении (Извещение о получении)", docExch.DateStart.ToString().Remove(10));
                     FormShow();
                     break;
                 case "Извещение о вводе":
-                    infoTextKey = string.Format(Resources.Receipt, "Извещение о вводе", docExch.DateStart.ToString().Remove(10, 7),
+                    infoTextKey = string.Format(Resources.Receipt, "Извещение о вводе", docExch.DateStart.ToString().Remove(10),
                         docExch.DateStart);
                     FormShow();
                     break;
                 case "Извещение о получении (Извещение о вводе)":
-                    infoTextKey = string.Format(Resources.Receipt, "Извещение о получении (Извещение о вводе)", docExch.DateStart.ToString().Remove(10, 7),
+                    infoTextKey = string.Format(Resources.Receipt, "Извещение о получении (Извещение о вводе)", docExch.DateStart.ToString().Remove(10),
                         docExch.DateStart);
                     FormShow();
                     break;

@@ -122,8 +122,9 @@ namespace DEMO.FNS.View
             // "fns:SelectedDocument". Only after that does the active view close.
             BindingDocument binding = new BindingDocument(this._docInfo, docName, _serLoc);
             _repository = _serLoc.GetService<IFNSDocumentRepository>();
-            _repository.Add(binding.CreateDocument());
-            _itemLoc.Add(binding.CreateDocument(), "fns:SelectedDocument");
+            IDocument doc = binding.CreateDocument();
+            _repository.Add(doc);
+            _itemLoc.Add(doc, "fns:SelectedDocument");
             _showSer = _serLoc.GetService<IShowService>();
             _showSer.CloseActive();            
         }

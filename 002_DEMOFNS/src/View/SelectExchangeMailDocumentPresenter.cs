@@ -45,8 +45,6 @@ namespace DEMO.FNS.View
         public void ClearListToExchange()
         {
             _docToExchangeList.Clear();
-            // Afterwards GetListToExchange returns null instead of an empty list.
-            _docToExchangeList = null;
         }
 
         public List<IDocument> GetListToExchange()

@@ -1,0 +1,8 @@
+namespace DEMO.FNS.Common
+{
+    /// <summary>Состояние транзакции, пока ответ не получен.</summary>
+    public enum TransactionState
+    {
+        Ожидание
+    }
+}

@@ -1,0 +1,26 @@
+using DEMO.FNS.Common;
+using DEMO.Infrastructure.Module;
+
+namespace DEMO.FNS.View
+{
+    /// <summary>The messages exchanged for the selected document; a click opens the receipt.</summary>
+    public class DocumentExchangeView : GridViewBase, IDocumentExchangeView
+    {
+        public DocumentExchangeView(IDocumentExchangeViewPresenter<IDocumentExchangeView> presenter)
+        {
+            InitializeComponent();
+            grid.CellClick += (sender, e) =>
+            {
+                if (e.RowIndex >= 0)
+                    presenter.GetReport(grid.Rows[e.RowIndex].DataBoundItem as IDocumentTransaction);
+            };
+            presenter.SetView(this);
+        }
+
+        private void InitializeComponent()
+        {
+            GridColumns.AddImage(grid, "icon");
+            GridColumns.AddText(grid, "createDate", "Дата", "header", "Документ", "state", "Состояние", "type", "Тип");
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using DEMO.Infrastructure.Module;
+
+namespace DEMO.FNS.View
+{
+    /// <summary>Report of an operation: its log runs line by line once the dialog opens.</summary>
+    public class ReportView : ReportViewBase, IReportView
+    {
+        public ReportView(IReportPresenter presenter)
+            : base(presenter.CloseView, presenter.TimerTick)
+        {
+            presenter.SetView(this);
+            Load += (sender, e) => presenter.StartTimer();
+            FormClosed += (sender, e) => timer.Stop();
+        }
+    }
+}

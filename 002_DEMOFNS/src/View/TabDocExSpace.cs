@@ -1,0 +1,34 @@
+using CompositeUI;
+using DEMO.Infrastructure.Module;
+
+namespace DEMO.FNS.View
+{
+    /// <summary>Details of a sent document: its exchange with the tax office and its history.</summary>
+    public class TabDocExSpace : TabDocExSpaceBase, ITabDocExSpace
+    {
+        private IWorkspace _exchange;
+        private IWorkspace _history;
+
+        public TabDocExSpace(TabDocExSpacePresenter presenter)
+        {
+            InitializeComponent();
+            presenter.SetView(this);
+        }
+
+        public IWorkspace exchange
+        {
+            get { return _exchange; }
+        }
+
+        public IWorkspace history
+        {
+            get { return _history; }
+        }
+
+        private void InitializeComponent()
+        {
+            _exchange = AddTab("Документооборот");
+            _history = AddTab("История");
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DEMO.FNS.View
+{
+    /// <summary>Result of the format and logic check of the selected document.</summary>
+    public class VerificationView : UserControl
+    {
+        public VerificationView()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            ButtonBar bar = new ButtonBar();
+            bar.Add("OK", () => ParentForm.Close());
+            Controls.Add(new Label
+            {
+                Dock = DockStyle.Fill,
+                TextAlign = ContentAlignment.MiddleCenter,
+                Text = "Ошибок не обнаружено."
+            });
+            Controls.Add(bar);
+        }
+    }
+}
