@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.Windows.Forms;
 using DEMO.FNS.View;
 
@@ -17,12 +16,7 @@ namespace DEMO.FNS
             ButtonBar bar = new ButtonBar();
             bar.Add("Закрыть", presenter.CloseView);
             bar.Add("Печать", presenter.NotImplement);
-            Controls.Add(new Label
-            {
-                Dock = DockStyle.Fill,
-                TextAlign = ContentAlignment.MiddleCenter,
-                Text = "Нарушений контрольных соотношений не выявлено."
-            });
+            Controls.Add(ViewParts.Message("Нарушений контрольных соотношений не выявлено."));
             Controls.Add(bar);
         }
     }

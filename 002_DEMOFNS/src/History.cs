@@ -15,8 +15,8 @@ namespace DEMO.FNS
 
         private void InitializeComponent()
         {
-            GridColumns.AddImage(grid, "icon");
-            GridColumns.AddText(grid, "createDate", "Дата", "header", "Событие");
+            ViewParts.AddImage(grid, "icon");
+            ViewParts.AddText(grid, "createDate", "Дата", "header", "Событие");
         }
     }
 }

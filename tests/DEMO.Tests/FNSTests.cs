@@ -22,7 +22,6 @@ namespace DEMO.Tests
     /// <summary>The jobs of the FNS tab, run from its items in the shell, and the rules they rest on.</summary>
     public class FNSTests : IDisposable
     {
-        private const string Vat = "Налоговая декларация на добавленную стоимость";
         private readonly MainForm _shell = new MainForm();
         private readonly FNSModule _module;
 
@@ -78,8 +77,13 @@ namespace DEMO.Tests
         /// <summary>Clicks the menu item; each dialog that opens meanwhile gets the next answer.</summary>
         private void Run(string command, params Action<Form>[] answers)
         {
-            Answer(answers, 0);
+            Answer(answers);
             Item(command).PerformClick();
+        }
+
+        private void Answer(params Action<Form>[] answers)
+        {
+            Answer(answers, 0);
         }
 
         private void Answer(Action<Form>[] answers, int index)
@@ -231,7 +235,7 @@ namespace DEMO.Tests
             });
 
             IDocument doc = Repository.GetAll().Single();
-            Assert.Equal(Vat, doc.Header);
+            Assert.Equal("Налоговая декларация на добавленную стоимость", doc.Header);
             Assert.Equal("Черновик", doc.State);
             Assert.Same(doc, Selected);
             Assert.Equal(new[] { "Создан" }, History(doc));
@@ -339,9 +343,9 @@ namespace DEMO.Tests
             DataGridView exchange = ((DocumentExchangeView)((DeckWorkspace)details.exchange).ActiveSmartPart).grid;
             Assert.Equal(7, exchange.Rows.Count);
             List<object> receipts = new List<object>();
-            Answer(new Action<Form>[] { f => { receipts.Add(Find<TextBox>(f).Text); Dialogs.Click(f, "OK"); } }, 0);
+            Answer(f => { receipts.Add(Find<TextBox>(f).Text); Dialogs.Click(f, "OK"); });
             ClickCell(exchange, "OnCellClick", 1, 1);
-            Answer(new Action<Form>[] { f => { receipts.Add(Find<PictureBox>(f).Image); Dialogs.Click(f, "OK"); } }, 0);
+            Answer(f => { receipts.Add(Find<PictureBox>(f).Image); Dialogs.Click(f, "OK"); });
             ClickCell(exchange, "OnCellClick", 2, 1);
             Assert.Equal("IZV", receipts[0]);
             Assert.NotNull(receipts[1]);

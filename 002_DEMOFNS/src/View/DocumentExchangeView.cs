@@ -19,8 +19,8 @@ namespace DEMO.FNS.View
 
         private void InitializeComponent()
         {
-            GridColumns.AddImage(grid, "icon");
-            GridColumns.AddText(grid, "createDate", "Дата", "header", "Документ", "state", "Состояние", "type", "Тип");
+            ViewParts.AddImage(grid, "icon");
+            ViewParts.AddText(grid, "createDate", "Дата", "header", "Документ", "state", "Состояние", "type", "Тип");
         }
     }
 }

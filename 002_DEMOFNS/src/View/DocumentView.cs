@@ -12,14 +12,14 @@ namespace DEMO.FNS.View
             InitializeComponent();
             grid.RowPrePaint += presenter.SetImage;
             grid.SelectionChanged += (sender, e) =>
-                presenter.OnSelectedDocument(grid.CurrentRow == null ? null : grid.CurrentRow.DataBoundItem as IDocument);
+                presenter.OnSelectedDocument(ViewParts.CurrentItem<IDocument>(grid));
             presenter.SetView(this);
         }
 
         private void InitializeComponent()
         {
-            GridColumns.AddImage(grid, null);
-            GridColumns.AddText(grid, "Header", "Наименование", "Name", "Файл", "DateCreate", "Создан",
+            ViewParts.AddImage(grid, null);
+            ViewParts.AddText(grid, "Header", "Наименование", "Name", "Файл", "DateCreate", "Создан",
                 "DateStart", "Отправлен", "State", "Состояние");
         }
     }

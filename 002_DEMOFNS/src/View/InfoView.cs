@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace DEMO.FNS.View
@@ -13,13 +12,8 @@ namespace DEMO.FNS.View
 
         private void InitializeComponent()
         {
-            Controls.Add(new Label
-            {
-                Dock = DockStyle.Fill,
-                TextAlign = ContentAlignment.MiddleCenter,
-                Text = "ИОН-онлайн: информационное обслуживание налогоплательщиков.\r\n" +
-                       "Чтобы подготовить запрос, выберите «Документ» → «Создать» → «Запрос ИОН-онлайн»."
-            });
+            Controls.Add(ViewParts.Message("ИОН-онлайн: информационное обслуживание налогоплательщиков.\r\n" +
+                "Чтобы подготовить запрос, выберите «Документ» → «Создать» → «Запрос ИОН-онлайн»."));
         }
     }
 }

@@ -50,7 +50,6 @@ namespace DEMO.FNS.View
 
         public void CloseView()
         {
-            _view.timer.Stop();
             _serLoc.GetService<IShowService>().CloseActive();
         }
     }

@@ -11,7 +11,7 @@ namespace DEMO.FNS.View
         {
             InitializeComponent(presenter);
             grid.SelectionChanged += (sender, e) =>
-                presenter.SetSelectedDocument(grid.CurrentRow == null ? null : grid.CurrentRow.DataBoundItem as IDocumentInfo);
+                presenter.SetSelectedDocument(ViewParts.CurrentItem<IDocumentInfo>(grid));
             presenter.SetView(this);
         }
 
@@ -22,8 +22,8 @@ namespace DEMO.FNS.View
 
         private void InitializeComponent(ISelectCreatedDocPresenter<ISelectCreatedDoc> presenter)
         {
-            GridColumns.AddImage(grid, "icon");
-            GridColumns.AddText(grid, "Header", "Наименование формы", "knd", "КНД", "start", "Действует с");
+            ViewParts.AddImage(grid, "icon");
+            ViewParts.AddText(grid, "Header", "Наименование формы", "knd", "КНД", "start", "Действует с");
             ButtonBar bar = new ButtonBar();
             bar.Add("Отмена", presenter.CloseView);
             bar.Add("OK", presenter.SelectDocument);

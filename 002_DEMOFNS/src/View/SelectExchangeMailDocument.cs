@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using DEMO.Infrastructure.Module;
 
 namespace DEMO.FNS.View
 {
@@ -24,18 +25,11 @@ namespace DEMO.FNS.View
 
         private void InitializeComponent(ISelectExchangeMailDocumentPresenter<ISelectExchangeMailDocument> presenter)
         {
-            _grid = new DataGridView
-            {
-                Dock = DockStyle.Fill,
-                AllowUserToAddRows = false,
-                AllowUserToDeleteRows = false,
-                RowHeadersVisible = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
-                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
-                BackgroundColor = SystemColors.Window
-            };
+            GridViewBase list = new GridViewBase { Dock = DockStyle.Fill };
+            _grid = list.grid;
+            _grid.ReadOnly = false;   // the ticks only: the other columns are read-only
             _grid.Columns.Add(new DataGridViewCheckBoxColumn { HeaderText = "", FillWeight = 15 });
-            GridColumns.AddText(_grid, "Header", "Наименование", "Name", "Файл", "DateCreate", "Создан", "State", "Состояние");
+            ViewParts.AddText(_grid, "Header", "Наименование", "Name", "Файл", "DateCreate", "Создан", "State", "Состояние");
             _grid.CellContentClick += (sender, e) =>
             {
                 if (e.RowIndex >= 0)
@@ -49,7 +43,7 @@ namespace DEMO.FNS.View
                 if (DialogResult != DialogResult.OK)
                     presenter.ClearListToExchange();
             };
-            Controls.Add(_grid);
+            Controls.Add(list);
             Controls.Add(bar);
             Text = "Выбор документов для обмена";
             ClientSize = new Size(640, 300);

@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace DEMO.FNS.View
@@ -15,12 +14,7 @@ namespace DEMO.FNS.View
         {
             ButtonBar bar = new ButtonBar();
             bar.Add("OK", () => ParentForm.Close());
-            Controls.Add(new Label
-            {
-                Dock = DockStyle.Fill,
-                TextAlign = ContentAlignment.MiddleCenter,
-                Text = "Ошибок не обнаружено."
-            });
+            Controls.Add(ViewParts.Message("Ошибок не обнаружено."));
             Controls.Add(bar);
         }
     }

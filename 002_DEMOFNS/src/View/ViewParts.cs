@@ -24,8 +24,8 @@ namespace DEMO.FNS.View
         }
     }
 
-    /// <summary>Bound columns of the module's grids.</summary>
-    internal static class GridColumns
+    /// <summary>Parts the module's views share: bound grid columns, the current row, a message.</summary>
+    internal static class ViewParts
     {
         /// <summary>An image column; a row without an image shows nothing.</summary>
         public static void AddImage(DataGridView grid, string property)
@@ -47,6 +47,18 @@ namespace DEMO.FNS.View
                     HeaderText = propertiesAndHeaders[i + 1],
                     ReadOnly = true
                 });
+        }
+
+        /// <summary>The item bound to the grid's current row, or null.</summary>
+        public static T CurrentItem<T>(DataGridView grid) where T : class
+        {
+            return grid.CurrentRow == null ? null : grid.CurrentRow.DataBoundItem as T;
+        }
+
+        /// <summary>A text in the middle of the view.</summary>
+        public static Label Message(string text)
+        {
+            return new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Text = text };
         }
     }
 }
