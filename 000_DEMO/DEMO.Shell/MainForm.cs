@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using CompositeUI;
 using DEMO.EDO;
+using DEMO.FNS;
 using DEMO.FSS;
 using DEMO.Infrastructure.Module;
 using DEMO.PFR;
@@ -44,6 +45,7 @@ namespace DEMO.Shell
 
             // The modules, one line each, in tab order.
             AddModule("ЭДО", new EDOModule(Services));
+            AddModule("ФНС", new FNSModule(Services));
             AddModule("ФСС", new FSSModule(Services));
             AddModule("ПФР", new PFRModule(Services));
             AddModule("Росстат", new FSGSModule(Services));
