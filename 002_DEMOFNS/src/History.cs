@@ -15,8 +15,8 @@ namespace DEMO.FNS
 
         private void InitializeComponent()
         {
-            ViewParts.AddImage(grid, "icon");
-            ViewParts.AddText(grid, "createDate", "Дата", "header", "Событие");
+            GridColumns.BindImage(grid, "icon");
+            GridColumns.Bind(grid, "createDate", "Дата", "header", "Событие");
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using DEMO.FNS.View;
+using DEMO.Infrastructure.Module;
 
 namespace DEMO.FNS
 {

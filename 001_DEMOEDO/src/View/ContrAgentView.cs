@@ -16,7 +16,10 @@ namespace DEMO.EDO.View
         {
             grid.MultiSelect = true;
             ViewLayout.ContrAgentColumns(grid);
-            Controls.Add(ViewLayout.Bar(DockStyle.Bottom, ViewLayout.Button("OK", presenter.SetContrAgents), ViewLayout.Button("Отмена", presenter.CloseView)));
+            ButtonBar bar = new ButtonBar();
+            bar.Add("Отмена", presenter.CloseView);
+            bar.Add("OK", presenter.SetContrAgents);
+            Controls.Add(bar);
         }
     }
 }

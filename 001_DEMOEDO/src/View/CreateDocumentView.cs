@@ -21,9 +21,12 @@ namespace DEMO.EDO.View
 
         private void InitializeComponent(CreateDocumentViewPresenter presenter)
         {
-            ViewLayout.Columns(grid, "Name", "Документ", "Version", "Версия формата", "createDate", "Начало действия", "endDate", "Окончание действия");
-            _ok = new Button { Text = "OK", Size = new System.Drawing.Size(110, 25) };
-            Controls.Add(ViewLayout.Bar(DockStyle.Bottom, _ok, ViewLayout.Button("Отмена", presenter.CloseView)));
+            GridColumns.Bind(grid, "Name", "Документ", "Version", "Версия формата", "createDate", "Начало действия", "endDate", "Окончание действия");
+            ButtonBar bar = new ButtonBar();
+            bar.Add("Отмена", presenter.CloseView);
+            _ok = new Button { Text = "OK", Size = new System.Drawing.Size(90, 26) };
+            bar.Controls.Add(_ok);
+            Controls.Add(bar);
         }
     }
 }

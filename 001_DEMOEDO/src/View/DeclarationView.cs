@@ -25,7 +25,10 @@ namespace DEMO.EDO.View
         private void InitializeComponent(IDeclarationViewPresenter presenter)
         {
             AddSection("Титульный лист").Click += (sender, e) => presenter.ShowTitle();
-            Controls.Add(ViewLayout.Bar(DockStyle.Bottom, ViewLayout.Button("Сохранить", presenter.SetDocument), ViewLayout.Button("Отмена", presenter.CloseView)));
+            ButtonBar bar = new ButtonBar();
+            bar.Add("Отмена", presenter.CloseView);
+            bar.Add("Сохранить", presenter.SetDocument);
+            Controls.Add(bar);
         }
     }
 }

@@ -14,8 +14,8 @@ namespace DEMO.EDO.View
 
         private void InitializeComponent(IDocumentExchangeViewPresenter<IDocumentExchangeView> presenter)
         {
-            ViewLayout.ImageColumn(grid, "icon");
-            ViewLayout.Columns(grid, "header", "Сообщение", "createDate", "Дата", "state", "Состояние");
+            GridColumns.BindImage(grid, "icon");
+            GridColumns.Bind(grid, "header", "Сообщение", "createDate", "Дата", "state", "Состояние");
             grid.CellClick += (sender, e) =>
             {
                 IDocumentTransaction transaction = e.RowIndex < 0 ? null : grid.Rows[e.RowIndex].DataBoundItem as IDocumentTransaction;

@@ -17,8 +17,8 @@ namespace DEMO.EDO.View
 
         private void InitializeComponent()
         {
-            ViewLayout.ImageColumn(grid, null);
-            ViewLayout.Columns(grid, "Header", "Документ", "DocType", "Вид", "State", "Статус", "SignedType", "Подпись",
+            GridColumns.BindImage(grid, null);
+            GridColumns.Bind(grid, "Header", "Документ", "DocType", "Вид", "State", "Статус", "SignedType", "Подпись",
                 "DateCreate", "Создан", "DateStart", "Начало обмена", "ID", "Идентификатор");
             grid.SelectionChanged += (sender, e) =>
                 _presenter.OnSelectedDocument(grid.CurrentRow == null ? null : grid.CurrentRow.DataBoundItem as IDocumentExchange);

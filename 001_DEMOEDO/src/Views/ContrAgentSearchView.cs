@@ -26,7 +26,9 @@ namespace DEMO.EDO.Views
             _searchText = new TextBox { Width = 300 };
             Controls.Add(ViewLayout.Bar(DockStyle.Top, new Label { Text = "Наименование или ИНН:", AutoSize = true },
                 _searchText, ViewLayout.Button("Найти", () => presenter.Search(_searchText.Text))));
-            Controls.Add(ViewLayout.Bar(DockStyle.Bottom, ViewLayout.Button("Добавить", presenter.AddContrAgent)));
+            ButtonBar bar = new ButtonBar();
+            bar.Add("Добавить", presenter.AddContrAgent);
+            Controls.Add(bar);
         }
     }
 }

@@ -19,8 +19,8 @@ namespace DEMO.FNS.View
 
         private void InitializeComponent()
         {
-            ViewParts.AddImage(grid, "icon");
-            ViewParts.AddText(grid, "createDate", "Дата", "header", "Документ", "state", "Состояние", "type", "Тип");
+            GridColumns.BindImage(grid, "icon");
+            GridColumns.Bind(grid, "createDate", "Дата", "header", "Документ", "state", "Состояние", "type", "Тип");
         }
     }
 }

@@ -18,8 +18,8 @@ namespace DEMO.FNS.View
 
         private void InitializeComponent()
         {
-            ViewParts.AddImage(grid, null);
-            ViewParts.AddText(grid, "Header", "Наименование", "Name", "Файл", "DateCreate", "Создан",
+            GridColumns.BindImage(grid, null);
+            GridColumns.Bind(grid, "Header", "Наименование", "Name", "Файл", "DateCreate", "Создан",
                 "DateStart", "Отправлен", "State", "Состояние");
         }
     }

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using DEMO.Infrastructure.Module;
 
 namespace DEMO.FNS.View
 {

@@ -22,8 +22,8 @@ namespace DEMO.FNS.View
 
         private void InitializeComponent(ISelectCreatedDocPresenter<ISelectCreatedDoc> presenter)
         {
-            ViewParts.AddImage(grid, "icon");
-            ViewParts.AddText(grid, "Header", "Наименование формы", "knd", "КНД", "start", "Действует с");
+            GridColumns.BindImage(grid, "icon");
+            GridColumns.Bind(grid, "Header", "Наименование формы", "knd", "КНД", "start", "Действует с");
             ButtonBar bar = new ButtonBar();
             bar.Add("Отмена", presenter.CloseView);
             bar.Add("OK", presenter.SelectDocument);

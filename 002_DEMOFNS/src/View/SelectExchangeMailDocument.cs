@@ -29,7 +29,7 @@ namespace DEMO.FNS.View
             _grid = list.grid;
             _grid.ReadOnly = false;   // the ticks only: the other columns are read-only
             _grid.Columns.Add(new DataGridViewCheckBoxColumn { HeaderText = "", FillWeight = 15 });
-            ViewParts.AddText(_grid, "Header", "Наименование", "Name", "Файл", "DateCreate", "Создан", "State", "Состояние");
+            GridColumns.Bind(_grid, "Header", "Наименование", "Name", "Файл", "DateCreate", "Создан", "State", "Состояние");
             _grid.CellContentClick += (sender, e) =>
             {
                 if (e.RowIndex >= 0)

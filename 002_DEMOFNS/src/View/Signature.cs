@@ -13,7 +13,7 @@ namespace DEMO.FNS.View
 
         private void InitializeComponent(ISignaturePresenter<ISignature> presenter)
         {
-            ViewParts.AddText(grid, "subject", "Владелец", "credentials", "Сведения", "prints", "Отпечаток",
+            GridColumns.Bind(grid, "subject", "Владелец", "credentials", "Сведения", "prints", "Отпечаток",
                 "createDate", "Действует с", "endDate", "Действует по", "open", "Ключ");
             ButtonBar bar = new ButtonBar();
             bar.Add("Отмена", presenter.CloseView);

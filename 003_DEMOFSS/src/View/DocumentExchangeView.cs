@@ -13,8 +13,8 @@ namespace DEMO.FSS.View
 
         private void InitializeComponent()
         {
-            GridColumns.AddIcon(grid, "icon");
-            GridColumns.Add(grid, "header", "Сообщение", "createDate", "Дата", "state", "Состояние",
+            GridColumns.BindImage(grid, "icon");
+            GridColumns.Bind(grid, "header", "Сообщение", "createDate", "Дата", "state", "Состояние",
                 "type", "Тип", "signType", "Подпись");
         }
     }

@@ -13,7 +13,7 @@ namespace DEMO.FSS.View
 
         private void InitializeComponent()
         {
-            GridColumns.Add(grid, "Type", "Вид документа", "Name", "Имя файла", "State", "Состояние",
+            GridColumns.Bind(grid, "Type", "Вид документа", "Name", "Имя файла", "State", "Состояние",
                 "SignedType", "Подпись");
         }
     }

@@ -20,8 +20,8 @@ namespace DEMO.FSS.View
 
         private void InitializeComponent()
         {
-            _icon = GridColumns.AddIcon(grid, null);
-            GridColumns.Add(grid, "Month", "Период", "Yaer", "Год", "DateCreate", "Создан",
+            _icon = GridColumns.BindImage(grid, null);
+            GridColumns.Bind(grid, "Month", "Период", "Yaer", "Год", "DateCreate", "Создан",
                 "DateStart", "Начало обработки", "State", "Состояние", "SignedType", "Подпись");
             grid.SelectionChanged += OnSelectionChanged;
         }

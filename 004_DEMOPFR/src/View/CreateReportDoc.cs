@@ -10,8 +10,8 @@ namespace DEMO.PFR.View
             // The presenter puts the icon into the first cell of each row.
             grid.Columns.Add(new DataGridViewImageColumn { HeaderText = "", Width = 24, AutoSizeMode = DataGridViewAutoSizeColumnMode.None });
             grid.RowPrePaint += (sender, e) => presenter.GetImage(e);
-            AddButton("OK", presenter.DocumentView);
             AddButton("Отмена", presenter.CloseView);
+            AddButton("OK", presenter.DocumentView);
             presenter.SetView(this);
         }
     }

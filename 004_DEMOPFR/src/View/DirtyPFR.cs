@@ -6,8 +6,8 @@ namespace DEMO.PFR.View
         public DirtyPFR(DirtyPFRPresenter presenter)
         {
             grid.MultiSelect = true;
-            AddButton("Выбрать", presenter.SetDocument);
             AddButton("Отмена", presenter.CloseView);
+            AddButton("Выбрать", presenter.SetDocument);
             presenter.SetView(this);
         }
     }

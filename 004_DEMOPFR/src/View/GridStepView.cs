@@ -8,20 +8,18 @@ namespace DEMO.PFR.View
     /// <summary>Список (grid) с кнопками действий под ним: общий вид шагов и окон выбора ПФР.</summary>
     public class GridStepView : GridViewBase
     {
-        private FlowLayoutPanel _buttons;
+        private ButtonBar _buttons;
 
         public GridStepView()
         {
-            _buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, Padding = new Padding(6) };
+            _buttons = new ButtonBar();
             Controls.Add(_buttons);
             ColumnCaptions.Apply(grid);
         }
 
         protected void AddButton(string text, Action action)
         {
-            Button button = new Button { Text = text, AutoSize = true, MinimumSize = new Size(90, 26) };
-            button.Click += (sender, e) => action();
-            _buttons.Controls.Add(button);
+            _buttons.Add(text, action);
         }
     }
 }

@@ -5,11 +5,11 @@ namespace DEMO.PFR.View
     {
         public PFRexchange(IPFRexchangePresenter presenter)
         {
-            AddButton("Из файла", presenter.AddDocumentAtFile);
-            AddButton("Из черновиков", presenter.AddDocumentAtDirty);
-            AddButton("Из папки", presenter.NotImplement);
-            AddButton("Далее", presenter.SetDocument);
             AddButton("Отмена", presenter.CloseView);
+            AddButton("Далее", presenter.SetDocument);
+            AddButton("Из папки", presenter.NotImplement);
+            AddButton("Из черновиков", presenter.AddDocumentAtDirty);
+            AddButton("Из файла", presenter.AddDocumentAtFile);
             presenter.SetView(this);
         }
     }

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using RosStat.Properties;
+using DEMO.Infrastructure.Module;
 
 namespace DEMO.RosStat.View
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using DEMO.Infrastructure.Module;
 
 namespace DEMO.RosStat.View
 {
@@ -11,7 +12,7 @@ namespace DEMO.RosStat.View
     public class WizardStepView : UserControl
     {
         private Panel _content;
-        private FlowLayoutPanel _buttons;
+        private ButtonBar _buttons;
 
         protected WizardStepView(Image picture, string title)
         {
@@ -25,10 +26,7 @@ namespace DEMO.RosStat.View
 
         protected Button AddButton(string text, Action action)
         {
-            Button button = new Button { Text = text, Size = new Size(130, 28) };
-            button.Click += (sender, e) => action();
-            _buttons.Controls.Add(button);
-            return button;
+            return _buttons.Add(text, action);
         }
 
         protected Label AddLabel(string text, int top)
@@ -49,7 +47,7 @@ namespace DEMO.RosStat.View
         private void InitializeComponent(Image picture, string title)
         {
             _content = new Panel { Dock = DockStyle.Fill };
-            _buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 44, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(6) };
+            _buttons = new ButtonBar();
             Label header = new Label { Text = title, Dock = DockStyle.Top, Height = 40, Padding = new Padding(10, 12, 0, 0), Font = new Font(Font, FontStyle.Bold) };
             PictureBox image = new PictureBox { Image = picture, Dock = DockStyle.Left, Width = 180, SizeMode = PictureBoxSizeMode.Zoom };
             Controls.AddRange(new Control[] { _content, header, _buttons, image });

@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DEMO.FNS.Constans;
 using DEMO.Utility;
+using DEMO.Infrastructure.Module;
 
 namespace DEMO.FNS.View.ION
 {
