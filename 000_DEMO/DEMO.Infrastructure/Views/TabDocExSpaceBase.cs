@@ -5,14 +5,15 @@ using CompositeUI;
 namespace DEMO.Infrastructure.Module
 {
     /// <summary>
-    /// Details of the selected document: its title (header), its state and one tab per
-    /// workspace that the module adds with AddTab.
+    /// Details of the selected document: its title (header), its state, the messages of its
+    /// exchange (exchange) and one tab per further workspace that the module adds with AddTab.
     /// </summary>
     public class TabDocExSpaceBase : UserControl
     {
         private Label _header;
         private Label _state;
         private TabControl _tabs;
+        private IWorkspace _exchange;
 
         public TabDocExSpaceBase()
         {
@@ -27,6 +28,11 @@ namespace DEMO.Infrastructure.Module
         public Label state
         {
             get { return _state; }
+        }
+
+        public IWorkspace exchange
+        {
+            get { return _exchange; }
         }
 
         protected IWorkspace AddTab(string caption)
@@ -46,6 +52,7 @@ namespace DEMO.Infrastructure.Module
             Controls.Add(_tabs);
             Controls.Add(_state);
             Controls.Add(_header);
+            _exchange = AddTab("Документооборот");
         }
     }
 }

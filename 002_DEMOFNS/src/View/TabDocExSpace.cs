@@ -6,18 +6,12 @@ namespace DEMO.FNS.View
     /// <summary>Details of a sent document: its exchange with the tax office and its history.</summary>
     public class TabDocExSpace : TabDocExSpaceBase, ITabDocExSpace
     {
-        private IWorkspace _exchange;
         private IWorkspace _history;
 
         public TabDocExSpace(TabDocExSpacePresenter presenter)
         {
             InitializeComponent();
             presenter.SetView(this);
-        }
-
-        public IWorkspace exchange
-        {
-            get { return _exchange; }
         }
 
         public IWorkspace history
@@ -27,7 +21,6 @@ namespace DEMO.FNS.View
 
         private void InitializeComponent()
         {
-            _exchange = AddTab("Документооборот");
             _history = AddTab("История");
         }
     }

@@ -6,18 +6,12 @@ namespace DEMO.FSS.View
     /// <summary>Сведения о выбранном обмене: вкладки сообщений и пакетов.</summary>
     public class TabDocExSpace : TabDocExSpaceBase, ITabDocExSpace
     {
-        private IWorkspace _exchange;
         private IWorkspace _docx;
 
         public TabDocExSpace(TabDocExSpacePresenter presenter)
         {
             InitializeComponent();
             presenter.SetView(this);
-        }
-
-        public IWorkspace exchange
-        {
-            get { return _exchange; }
         }
 
         public IWorkspace docx
@@ -27,7 +21,6 @@ namespace DEMO.FSS.View
 
         private void InitializeComponent()
         {
-            _exchange = AddTab("Сообщения");
             _docx = AddTab("Пакеты");
         }
     }

@@ -6,19 +6,12 @@ namespace DEMO.PFR.View
     /// <summary>Подробности выбранного документооборота: сообщения и пакеты.</summary>
     public class TabDocExSpace : TabDocExSpaceBase, ITabDocExSpace
     {
-        private IWorkspace _exchange;
         private IWorkspace _docx;
 
         public TabDocExSpace(TabDocExSpacePresenter presenter)
         {
-            _exchange = AddTab("Документооборот");
             _docx = AddTab("Пакеты документов");
             presenter.SetView(this);
-        }
-
-        public IWorkspace exchange
-        {
-            get { return _exchange; }
         }
 
         public IWorkspace docx

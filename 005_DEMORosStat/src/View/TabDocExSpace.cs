@@ -6,18 +6,12 @@ namespace DEMO.RosStat.View
     /// <summary>Details of the selected exchange: its messages and its pack of documents.</summary>
     public class TabDocExSpace : TabDocExSpaceBase, ITabDocExSpace
     {
-        private IWorkspace _exchange;
         private IWorkspace _docx;
 
         public TabDocExSpace(TabDocExSpacePresenter presenter)
         {
             InitializeComponent();
             presenter.SetView(this);
-        }
-
-        public IWorkspace exchange
-        {
-            get { return _exchange; }
         }
 
         public IWorkspace docx
@@ -27,7 +21,6 @@ namespace DEMO.RosStat.View
 
         private void InitializeComponent()
         {
-            _exchange = AddTab("Документооборот");
             _docx = AddTab("Пакет документов");
         }
     }
