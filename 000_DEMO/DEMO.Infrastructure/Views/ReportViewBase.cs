@@ -6,7 +6,8 @@ namespace DEMO.Infrastructure.Module
 {
     /// <summary>
     /// Dialog that reports what an operation did: a log (box) filled by the presenter's timer,
-    /// a picture (image) and a close button.
+    /// a picture (image) and a close button. The log starts once the dialog is shown and stops
+    /// when it closes.
     /// </summary>
     public class ReportViewBase : Form
     {
@@ -15,11 +16,13 @@ namespace DEMO.Infrastructure.Module
         private Button _close;
         private PictureBox _image;
 
-        protected ReportViewBase(Action closeView, Action timerTick)
+        protected ReportViewBase(Action closeView, Action timerTick, Action startTimer)
         {
             InitializeComponent();
             _close.Click += (sender, e) => closeView();
             _timer.Tick += (sender, e) => timerTick();
+            Shown += (sender, e) => startTimer();
+            FormClosed += (sender, e) => _timer.Stop();
         }
 
         public TextBox box

@@ -6,10 +6,9 @@ namespace DEMO.EDO.View
     public class ReportView : ReportViewBase, IReportView
     {
         public ReportView(IReportPresenter presenter)
-            : base(presenter.CloseView, presenter.TimerTick)
+            : base(presenter.CloseView, presenter.TimerTick, presenter.StartTimer)
         {
             presenter.SetView(this);
-            presenter.StartTimer();
         }
     }
 }

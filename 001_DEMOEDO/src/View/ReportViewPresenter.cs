@@ -1,53 +1,26 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
+using DEMO.Infrastructure.Module;
 using DEMO.EDO.Activity;
 using DEMO.Utility.Services;
 using Resource = DEMO.Resources.Properties.Resource;
 
 namespace DEMO.EDO.View
 {
-    public class ReportViewPresenter : IReportPresenter
+    /// <summary>
+    /// The log of a mail run: the activities' logs, in their order.
+    /// </summary>
+    public class ReportViewPresenter : ReportPresenterBase, IReportPresenter
     {
-        private IServiceLocator _serLoc;
-        private IEnumerable<IActivity> _activities;
-        private IReportView _view;
-        private List<string> _lines = new List<string>();
-        private int _shown;
-
         public ReportViewPresenter(IServiceLocator serLoc, IEnumerable<IActivity> activities)
+            : base(serLoc, activities.Select(activity => activity.processing))
         {
-            _serLoc = serLoc;
-            _activities = activities;
         }
 
-        /// <summary>Collects the log lines of the activities, in their order.</summary>
         public void SetView(IReportView view)
         {
-            _view = view;
-            _view.image.Image = Resource.MessageSent;
-            foreach (IActivity activity in _activities)
-                if (activity.processing != null)
-                    _lines.AddRange(activity.processing);
-        }
-
-        public void StartTimer()
-        {
-            _view.timer.Start();
-        }
-
-        /// <summary>Shows the next line; once all are shown the timer stops.</summary>
-        public void TimerTick()
-        {
-            if (_shown < _lines.Count)
-                _view.box.AppendText(_lines[_shown++] + Environment.NewLine);
-            else
-                _view.timer.Stop();
-        }
-
-        public void CloseView()
-        {
-            _view.timer.Stop();
-            _serLoc.GetService<IShowService>().CloseActive();
+            Bind(view.box, view.timer);
+            view.image.Image = Resource.MessageSent;
         }
     }
 }

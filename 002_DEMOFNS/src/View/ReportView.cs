@@ -6,11 +6,9 @@ namespace DEMO.FNS.View
     public class ReportView : ReportViewBase, IReportView
     {
         public ReportView(IReportPresenter presenter)
-            : base(presenter.CloseView, presenter.TimerTick)
+            : base(presenter.CloseView, presenter.TimerTick, presenter.StartTimer)
         {
             presenter.SetView(this);
-            Load += (sender, e) => presenter.StartTimer();
-            FormClosed += (sender, e) => timer.Stop();
         }
     }
 }

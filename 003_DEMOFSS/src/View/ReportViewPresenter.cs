@@ -1,47 +1,24 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
+using DEMO.Infrastructure.Module;
 using DEMO.FSS.Activity;
 using DEMO.Utility.Services;
 
 namespace DEMO.FSS.View
 {
-    /// <summary>Выводит журналы выполненных действий по строке на каждый такт таймера.</summary>
-    public class ReportViewPresenter : IReportPresenter
+    /// <summary>
+    /// Выводит журналы выполненных действий по строке на каждый такт таймера.
+    /// </summary>
+    public class ReportViewPresenter : ReportPresenterBase, IReportPresenter
     {
-        private IServiceLocator _serLoc;
-        private IReportView _view;
-        private Queue<string> _lines = new Queue<string>();
-
         public ReportViewPresenter(IServiceLocator serLoc, IEnumerable<IActivity> activities)
+            : base(serLoc, activities.Select(activity => activity.processing))
         {
-            _serLoc = serLoc;
-            foreach (IActivity activity in activities)
-                foreach (string line in activity.processing)
-                    _lines.Enqueue(line);
         }
 
         public void SetView(IReportView view)
         {
-            _view = view;
-        }
-
-        public void StartTimer()
-        {
-            _view.timer.Start();
-        }
-
-        public void TimerTick()
-        {
-            if (_lines.Count > 0)
-                _view.box.AppendText(_lines.Dequeue() + Environment.NewLine);
-            else
-                _view.timer.Stop();
-        }
-
-        public void CloseView()
-        {
-            _view.timer.Stop();
-            _serLoc.GetService<IShowService>().CloseActive();
+            Bind(view.box, view.timer);
         }
     }
 }

@@ -6,7 +6,7 @@ namespace DEMO.PFR.View
     public class ReportView : ReportViewBase, IReportView
     {
         public ReportView(IReportPresenter presenter)
-            : base(presenter.CloseView, presenter.TimerTick)
+            : base(presenter.CloseView, presenter.TimerTick, presenter.StartTimer)
         {
             presenter.SetView(this);
         }

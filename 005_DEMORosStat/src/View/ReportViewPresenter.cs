@@ -1,5 +1,6 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
+using DEMO.Infrastructure.Module;
 using DEMO.RosStat.Activity;
 using DEMO.Utility.Services;
 using RosStat.Properties;
@@ -10,49 +11,22 @@ namespace DEMO.RosStat.View
     /// Plays the log of activities that have run into the report, one line a timer tick. An
     /// activity that has not run (no log) adds nothing.
     /// </summary>
-    public class ReportViewPresenter : IReportPresenter
+    public class ReportViewPresenter : ReportPresenterBase, IReportPresenter
     {
-        private IServiceLocator _serLoc;
-        private IReportView _view;
-        private Queue<string> _lines = new Queue<string>();
-
         public ReportViewPresenter(IServiceLocator serLoc, IActivity activity)
             : this(serLoc, new List<IActivity> { activity })
         {
         }
 
         public ReportViewPresenter(IServiceLocator serLoc, List<IActivity> activities)
+            : base(serLoc, activities.Select(activity => activity.processing))
         {
-            _serLoc = serLoc;
-            foreach (IActivity activity in activities)
-                if (activity.processing != null)
-                    foreach (string line in activity.processing)
-                        _lines.Enqueue(line);
         }
 
         public void SetView(IReportView view)
         {
-            _view = view;
-            _view.image.Image = Resources.InfoImage;
-        }
-
-        public void StartTimer()
-        {
-            _view.timer.Start();
-        }
-
-        public void TimerTick()
-        {
-            if (_lines.Count == 0)
-                _view.timer.Stop();
-            else
-                _view.box.AppendText(_lines.Dequeue() + Environment.NewLine);
-        }
-
-        public void CloseView()
-        {
-            _view.timer.Stop();
-            _serLoc.GetService<IShowService>().CloseActive();
+            Bind(view.box, view.timer);
+            view.image.Image = Resources.InfoImage;
         }
     }
 }
