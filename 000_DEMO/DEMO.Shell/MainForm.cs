@@ -37,18 +37,17 @@ namespace DEMO.Shell
             workLoc.Register("treeViewWorkSpace", _treeViewWorkSpace);
             workLoc.Register("contentSpace", _contentSpace);
             Services.Register<IWorkSpaceLocator>(workLoc);
-            Services.Register<IEventAggregator>(new EventAggregator());
             Services.Register<IShowService>(new ShowService());
             Services.Register<ICommandLocator>(new CommandLocator());
             Services.Register<IResourceService>(new ResourceService(typeof(Resource).Assembly));
             Services.Register<ICompositeTreeView>(new CompositeTreeView(_treeViewWorkSpace));
 
             // The modules, one line each, in tab order.
-            AddModule("ЭДО", new EDOModule(Services));
-            AddModule("ФНС", new FNSModule(Services));
-            AddModule("ФСС", new FSSModule(Services));
-            AddModule("ПФР", new PFRModule(Services));
-            AddModule("Росстат", new FSGSModule(Services));
+            AddModule("ЭДО", new EDOModule(CreateModuleServices()));
+            AddModule("ФНС", new FNSModule(CreateModuleServices()));
+            AddModule("ФСС", new FSSModule(CreateModuleServices()));
+            AddModule("ПФР", new PFRModule(CreateModuleServices()));
+            AddModule("Росстат", new FSGSModule(CreateModuleServices()));
 
             // The tab control reports a selection only once its window exists.
             IntPtr tabsWindow = _tabs.Handle;
@@ -56,7 +55,16 @@ namespace DEMO.Shell
             ShowModule();
         }
 
+        /// <summary>The services the shell shares: workspaces, show service, commands, resources, tree.</summary>
         public IServiceLocator Services { get; private set; }
+
+        /// <summary>A module's own services: its event aggregator and what it registers; the rest is shared.</summary>
+        public IServiceLocator CreateModuleServices()
+        {
+            IServiceLocator services = new ServiceLocator(Services);
+            services.Register<IEventAggregator>(new EventAggregator());
+            return services;
+        }
 
         public IList<AbstractModuleClass> Modules
         {

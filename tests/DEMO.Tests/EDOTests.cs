@@ -40,12 +40,12 @@ namespace DEMO.Tests
 
         private DeckWorkspace Space(string name)
         {
-            return (DeckWorkspace)_shell.Services.GetService<IWorkSpaceLocator>().GetWorkSpace(name);
+            return (DeckWorkspace)_module.Services.GetService<IWorkSpaceLocator>().GetWorkSpace(name);
         }
 
         private IEDODocumentRepository Repository
         {
-            get { return _shell.Services.GetService<IEDODocumentRepository>(); }
+            get { return _module.Services.GetService<IEDODocumentRepository>(); }
         }
 
         private NavigationTreeView Tree
@@ -118,7 +118,7 @@ namespace DEMO.Tests
             Tree.Presenter.NavigateTo("favoritesCounterparties");
             ContentFavoriteContrAgent favorites = (ContentFavoriteContrAgent)Space("contentSpace").ActiveSmartPart;
             Assert.Equal("6658000029", ((IContrAgent)favorites.grid.Rows[0].DataBoundItem).INN);
-            Assert.Equal(1, _shell.Services.GetService<IEDORepositorySearchRepository>().Count());
+            Assert.Equal(1, _module.Services.GetService<IEDORepositorySearchRepository>().Count());
         }
 
         [Fact]

@@ -41,12 +41,12 @@ namespace DEMO.Tests
 
         private IFNSDocumentRepository Repository
         {
-            get { return _shell.Services.GetService<IFNSDocumentRepository>(); }
+            get { return _module.Services.GetService<IFNSDocumentRepository>(); }
         }
 
         private IItemLocator Items
         {
-            get { return _shell.Services.GetService<IItemLocator>(); }
+            get { return _module.Services.GetService<IItemLocator>(); }
         }
 
         private IDocument Selected
@@ -56,7 +56,7 @@ namespace DEMO.Tests
 
         private object Space(string name)
         {
-            return ((DeckWorkspace)_shell.Services.GetService<IWorkSpaceLocator>().GetWorkSpace(name)).ActiveSmartPart;
+            return ((DeckWorkspace)_module.Services.GetService<IWorkSpaceLocator>().GetWorkSpace(name)).ActiveSmartPart;
         }
 
         private DataGridView Grid
@@ -214,6 +214,23 @@ namespace DEMO.Tests
             Assert.IsType<InfoView>(Space("contentSpace"));
             Go("trashDocumentsNode");
             Assert.IsType<ContentView>(Space("contentSpace"));
+        }
+
+        [Fact]
+        public void AFolderClickedInAnotherTabLeavesTheListAndComingBackShowsTheHighlightedFolder()
+        {
+            IDocument doc = Import();
+            Go("dirtyDocumentsNode");
+            DataGridView grid = Grid;
+
+            _shell.Tabs.SelectedIndex = 0;   // ЭДО, whose tree is in front now
+            Go("deletedDocumentsNode");
+            Assert.Contains(doc, (IEnumerable<IDocument>)grid.DataSource);
+
+            _shell.Tabs.SelectedIndex = _shell.Modules.IndexOf(_module);
+            Application.DoEvents();
+            Assert.Same(doc, Grid.Rows[0].DataBoundItem);
+            Assert.IsType<TabHistorySpace>(Space("contentDocumentDetailsSpace"));
         }
 
         [Fact]
@@ -467,21 +484,21 @@ namespace DEMO.Tests
         public void MailActivitiesTakeTheNoticesInTheirOrderOnlyForAcceptedDocuments()
         {
             IDocumentInfo info = new DocumentInfo("Запрос налогоплательщика", new Bitmap(1, 1), "Запрос", 1151086, DateTime.Now, "'z.xml'");
-            IDocument doc = new BindingDocument(info, "Запрос", _shell.Services).CreateDocument();
+            IDocument doc = new BindingDocument(info, "Запрос", _module.Services).CreateDocument();
             List<IDocument> docs = new List<IDocument> { doc };
             Func<string, int> count = state => doc.DocumentExchange.Count(t => t.state == state);
 
-            new ReceiveActivity(docs, _shell.Services).Run();
+            new ReceiveActivity(docs, _module.Services).Run();
             Assert.Equal(0, count("Получено"));   // a draft receives nothing
-            new SendActivity(docs, _shell.Services).Run();
+            new SendActivity(docs, _module.Services).Run();
             Assert.Equal("Принят", doc.State);
             Assert.Equal(0, count("Отправлено"));   // the document went, its notices wait
-            new SendActivity(docs, _shell.Services).Run();
+            new SendActivity(docs, _module.Services).Run();
             Assert.Equal(0, count("Отправлено"));   // an incoming notice still comes first
-            new ReceiveActivity(docs, _shell.Services).Run();
+            new ReceiveActivity(docs, _module.Services).Run();
             Assert.Equal(3, count("Получено"));
             Assert.Equal("Принят", doc.State);
-            new SendActivity(docs, _shell.Services).Run();
+            new SendActivity(docs, _module.Services).Run();
             Assert.Equal(3, count("Отправлено"));
             Assert.Equal("Завершен", doc.State);
             Assert.Equal(new[] { "Создан", "Отправлен" }, History(doc));

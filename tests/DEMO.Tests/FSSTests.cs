@@ -26,12 +26,12 @@ namespace DEMO.Tests
         {
             _module = _shell.Modules.OfType<FSSModule>().Single();
             _shell.Tabs.SelectedIndex = _shell.Modules.IndexOf(_module);
-            _repository = _shell.Services.GetService<IFSSDocumentRepository>();
+            _repository = _module.Services.GetService<IFSSDocumentRepository>();
         }
 
         private object Shown(string workspace)
         {
-            return ((DeckWorkspace)_shell.Services.GetService<IWorkSpaceLocator>().GetWorkSpace(workspace)).ActiveSmartPart;
+            return ((DeckWorkspace)_module.Services.GetService<IWorkSpaceLocator>().GetWorkSpace(workspace)).ActiveSmartPart;
         }
 
         private NavigationTreeView Tree { get { return (NavigationTreeView)Shown("treeViewWorkSpace"); } }
@@ -233,7 +233,7 @@ namespace DEMO.Tests
         {
             DocumentExchange signed = Exchange("Подписан", "Ожидание/Отправлено", "Ожидание/Получено");
             DocumentExchange processing = Exchange("Отправлен/Принят", "Ожидание/Отправлено", "Ожидание/Получено", "Ожидание/Отправлено");
-            SendActivity send = new SendActivity(new[] { signed, processing }, _shell.Services);
+            SendActivity send = new SendActivity(new[] { signed, processing }, _module.Services);
             send.Run();
 
             // The signed one starts processing, its own message waits for the next run.
@@ -244,7 +244,7 @@ namespace DEMO.Tests
             Assert.Contains("Сообщений для отправки: 2", send.processing);
 
             DocumentExchange draft = Exchange("Черновик", "Ожидание/Получено", "Отправлено/Отправлено");
-            ReceiveActivity receive = new ReceiveActivity(new[] { processing, draft }, _shell.Services);
+            ReceiveActivity receive = new ReceiveActivity(new[] { processing, draft }, _module.Services);
             receive.Run();
             Assert.Equal("Получено", processing.DocumentTransactions[1].state);
             Assert.Equal("Отправлен/Принят", processing.State);   // its last message still waits

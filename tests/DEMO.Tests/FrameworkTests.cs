@@ -70,7 +70,7 @@ namespace DEMO.Tests
 
         private ProbeModule CreateModule()
         {
-            ProbeModule module = new ProbeModule(_shell.Services);
+            ProbeModule module = new ProbeModule(_shell.CreateModuleServices());
             module.Initialize();
             return module;
         }
@@ -152,7 +152,7 @@ namespace DEMO.Tests
         [Fact]
         public void EventsAreDeliveredSynchronouslyOnTheChannelOfTheirType()
         {
-            IEventAggregator events = _shell.Services.GetService<IEventAggregator>();
+            IEventAggregator events = _shell.CreateModuleServices().GetService<IEventAggregator>();
             List<string> log = new List<string>();
             events.GetSubscription<FirstEvent>().Subscribe((sender, e) => log.Add("first 1"));
             events.GetSubscription<FirstEvent>().Subscribe((sender, e) => log.Add("first 2"));

@@ -25,9 +25,9 @@ namespace DEMO.Tests
             _shell.Tabs.SelectedIndex = _shell.Modules.IndexOf(_module);
         }
 
-        private IPFRDocumentRepository Exchanges => _shell.Services.GetService<IPFRDocumentRepository>();
-        private IPFRDocumentPackRepository Packs => _shell.Services.GetService<IPFRDocumentPackRepository>();
-        private object Space(string name) => ((DeckWorkspace)_shell.Services.GetService<IWorkSpaceLocator>().GetWorkSpace(name)).ActiveSmartPart;
+        private IPFRDocumentRepository Exchanges => _module.Services.GetService<IPFRDocumentRepository>();
+        private IPFRDocumentPackRepository Packs => _module.Services.GetService<IPFRDocumentPackRepository>();
+        private object Space(string name) => ((DeckWorkspace)_module.Services.GetService<IWorkSpaceLocator>().GetWorkSpace(name)).ActiveSmartPart;
         private NavigationTreeView Tree => (NavigationTreeView)Space("treeViewWorkSpace");
         private DataGridView Grid => ((DocumentView)Space("contentDocumentSpace")).grid;
         private ToolStripItem Item(string id) => Dialogs.Item(_module.Menu, id);

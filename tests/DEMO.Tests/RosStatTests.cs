@@ -37,17 +37,17 @@ namespace DEMO.Tests
 
         private List<IDocumentExchange> Exchanges
         {
-            get { return _shell.Services.GetService<IRosStatDocumentRepository>().GetAll().ToList(); }
+            get { return _module.Services.GetService<IRosStatDocumentRepository>().GetAll().ToList(); }
         }
 
         private List<Document> Forms
         {
-            get { return _shell.Services.GetService<DocumentRepository>().GetAll().ToList(); }
+            get { return _module.Services.GetService<DocumentRepository>().GetAll().ToList(); }
         }
 
         private DeckWorkspace Space(string name)
         {
-            return (DeckWorkspace)_shell.Services.GetService<IWorkSpaceLocator>().GetWorkSpace(name);
+            return (DeckWorkspace)_module.Services.GetService<IWorkSpaceLocator>().GetWorkSpace(name);
         }
 
         private static T Part<T>(Control parent) where T : Control
@@ -396,7 +396,7 @@ namespace DEMO.Tests
             DocumentExchange inProcess = Exchange("Отправлен/Принят", "Отправлено/Ожидание", "Получено/Ожидание");
             DocumentExchange lastSent = Exchange("Отправлен/Принят", "Получено/Получено", "Отправлено/Ожидание");
 
-            IActivity send = new SendActivity(new[] { signed, inProcess, lastSent }, _shell.Services);
+            IActivity send = new SendActivity(new[] { signed, inProcess, lastSent }, _module.Services);
             send.Run();
             // Promoted only: its transactions wait for the next run.
             Assert.Equal(new[] { "Отправлен/Принят", "Ожидание" }, new[] { signed.State, signed.DocumentTransactions[0].state });
@@ -407,16 +407,16 @@ namespace DEMO.Tests
 
             // Receiving stops at a waiting outgoing transaction and skips what is not in process.
             DocumentExchange draft = Exchange("Черновик", "Получено/Ожидание");
-            IActivity receive = new ReceiveActivity(new[] { signed, inProcess, draft }, _shell.Services);
+            IActivity receive = new ReceiveActivity(new[] { signed, inProcess, draft }, _module.Services);
             receive.Run();
             Assert.Equal(new[] { "Ожидание", "Ожидание" }, signed.DocumentTransactions.Select(t => t.state));
             Assert.Equal(new[] { "Отправлен/Принят", "Черновик" }, new[] { signed.State, draft.State });
             Assert.Equal(new[] { "Завершен", "Получено" }, new[] { inProcess.State, inProcess.DocumentTransactions[1].state });
 
-            IActivity sign = new SignedActivity(new[] { draft }, _shell.Services);
+            IActivity sign = new SignedActivity(new[] { draft }, _module.Services);
             sign.Run();
             Assert.Equal("Подписан", draft.State);
-            Assert.Null(new SignedActivity(null, _shell.Services).processing);
+            Assert.Null(new SignedActivity(null, _module.Services).processing);
         }
 
         [Fact]

@@ -30,10 +30,11 @@ namespace CompositeUI
                 control.Dock = DockStyle.Fill;
                 Controls.Add(control);
             }
+            // Set first: a view whose window is made here may already look for the active one.
+            ActiveSmartPart = control;
             foreach (Control other in Controls)
                 other.Visible = other == control;
             control.BringToFront();
-            ActiveSmartPart = control;
         }
 
         public void Close(object smartPart)

@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using CompositeUI;
 using DEMO.Services;
 using DEMO.Utility;
 using DEMO.Utility.Services;
@@ -13,7 +14,8 @@ namespace DEMO.Infrastructure.Module
     /// <summary>
     /// Base of a module (one tab of the shell). The shell creates the module, calls Initialize
     /// once (AfterInit, then the menu and tool strip with their [CommandHandler] methods bound) and
-    /// Run each time the tab is selected. LoadViews is the module's own business.
+    /// Run each time the tab is selected. LoadViews is the module's own business. The locator handed
+    /// in is the module's own (see MainForm), so its events and registrations stay in the module.
     /// </summary>
     public abstract class AbstractModuleClass
     {
@@ -25,11 +27,18 @@ namespace DEMO.Infrastructure.Module
         protected IEventAggregator _eventAgregator;
 
         private readonly IServiceLocator _serviceLocator;
+        private bool _nodeSelected;
 
         protected AbstractModuleClass(IServiceLocator serLoc)
         {
             _serviceLocator = serLoc;
             _eventAgregator = serLoc.GetService<IEventAggregator>();
+            _eventAgregator.GetSubscription<EventArgs<TreeNode>>().Subscribe((sender, e) => _nodeSelected = true);
+        }
+
+        public IServiceLocator Services
+        {
+            get { return _serviceLocator; }
         }
 
         public MenuStrip Menu { get; private set; }
@@ -52,9 +61,18 @@ namespace DEMO.Infrastructure.Module
                 ToolStrip.Items.Add(CreateItem(item, handlers, item.Items.Count > 0 ? (ToolStripDropDownItem)new ToolStripDropDownButton() : null));
         }
 
+        /// <summary>
+        /// Where ContinuesRun selects no folder itself, the folder the tree highlights is selected
+        /// again, so the list and details show it as a click on it would.
+        /// </summary>
         public void Run()
         {
+            _nodeSelected = false;
             ContinuesRun();
+            DeckWorkspace treeSpace = (DeckWorkspace)_serviceLocator.GetService<IWorkSpaceLocator>().GetWorkSpace("treeViewWorkSpace");
+            NavigationTreeView tree = treeSpace.ActiveSmartPart as NavigationTreeView;
+            if (!_nodeSelected && tree != null && tree.SelectedNode != null)
+                tree.Presenter.NavigateTo(tree.SelectedNode.Name);
         }
 
         protected abstract void AfterInit();

@@ -106,6 +106,11 @@ namespace DEMO.Infrastructure.Module
 
         public NavigationTreeViewPresenter Presenter { get; private set; }
 
+        internal TreeNode SelectedNode
+        {
+            get { return _tree.SelectedNode; }
+        }
+
         public TreeNode GetTreeNodebyName(string name)
         {
             return Presenter.FindNode(name);
