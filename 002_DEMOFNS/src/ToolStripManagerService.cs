@@ -81,12 +81,11 @@ namespace DEMO.FNS
                 new string[] { "fns:Encryption" },
                 () => { return this.SelectedDocument != null && this.SelectedDocument.State == "Подписан"; });
 
-            // Sending is refused only for a document already in the outgoing state. Any other
-            // state passes, draft included.
+            // Sending needs a selected document; the handler runs the stages its state still needs.
             base.RegistateCommand(
               new string[] { "signedDocumentsNode", "dirtyDocumentsNode", "outgoingDocumentsNode" },
               new string[] { "fns:SendDoc" },
-              () => { return this.SelectedDocument != null && this.SelectedDocument.State != "К отправке"; });
+              () => { return this.SelectedDocument != null; });
 
             // This single-node overload registers signing for the drafts node alone.
             base.RegistateCommand(

@@ -203,6 +203,7 @@ namespace DEMO.Tests
             Assert.Same(doc, Grid.Rows[0].DataBoundItem);
             Assert.NotNull(Grid.Rows[0].Cells[0].Value);   // the row icon
             Assert.IsType<TabHistorySpace>(Space("contentDocumentDetailsSpace"));
+            Assert.Null(Find<TabControl>((Control)Space("contentDocumentDetailsSpace")));   // the history alone
             NavigationTreeView tree = (NavigationTreeView)Space("treeViewWorkSpace");
             Assert.Equal("Черновики (1)", tree.GetTreeNodebyName("dirtyDocumentsNode").Text);
 
@@ -416,8 +417,16 @@ namespace DEMO.Tests
             Assert.Equal(new[] { false, true, true, true, true, false }, Enabled(commands));
 
             Run("fns:Encryption", Click("Yes"), Click("Закрыть"));
-            Assert.Equal(new[] { false, false, false, true, true, false }, Enabled(commands));
+            Assert.Equal(new[] { false, false, true, true, true, false }, Enabled(commands));
 
+            Run("fns:SendDoc", Click("Yes"), Click("Закрыть"));
+            Assert.Equal("Принят", doc.State);
+            Assert.Same(doc, Grid.Rows[0].DataBoundItem);   // В обработке
+            Assert.Equal(new[] { "Импортирован", "Подписан", "Зашифрован", "Отправлен" }, History(doc));
+
+            doc = Import();
+            Go("dirtyDocumentsNode");
+            Select(doc);
             Run("fns:Delete", Click("Yes"));
             Assert.Same(doc, Selected);
             Assert.Equal(new[] { false, false, false, true, false, false }, Enabled(commands));

@@ -1,11 +1,11 @@
-using DEMO.Infrastructure.Module;
+using System.Windows.Forms;
 using DEMO.Utility;
 using DEMO.Utility.Services;
 
 namespace DEMO.FNS.View
 {
     /// <summary>Details of a document not yet sent: its history only.</summary>
-    public class TabHistorySpace : TabDocExSpaceBase
+    public class TabHistorySpace : UserControl
     {
         public TabHistorySpace(IServiceLocator serLoc, IItemLocator itemLoc)
         {
@@ -14,9 +14,7 @@ namespace DEMO.FNS.View
 
         private void InitializeComponent(IServiceLocator serLoc, IItemLocator itemLoc)
         {
-            header.Visible = false;
-            state.Visible = false;
-            AddTab("История").Show(new History(new HistoryPresenter(serLoc, itemLoc)));
+            Controls.Add(new History(new HistoryPresenter(serLoc, itemLoc)) { Dock = DockStyle.Fill });
         }
     }
 }
