@@ -121,10 +121,18 @@ namespace DEMO.PFR
         /// <summary>
         /// The document view fills its grid on the republished node event and selects its first
         /// row, so the details show that exchange, or the information view when there is none.
+        /// The pack folders show the list alone, without the details.
         /// </summary>
         private void NavigationTreeNodeSelected(object sender, EventArgs<TreeNode> e)
         {
             _itemLoc.Add(e.Data.Name, "pfr:SelectedNode");
+            if (e.Data.Name == "docsDirtyNode" || e.Data.Name == "docsDeletedNode")
+                _contentSpace.Show(_documentView);
+            else
+            {
+                _contentSpace.Show(_contentView);
+                _docSpace.Show(_documentView);
+            }
             _eventAgregator.Publication(this, new RepaintEventArgs());
             _eventAgregator.Publication(this, e);
             if (SelectedDocument != null)

@@ -321,20 +321,20 @@ namespace DEMO.RosStat
                                 _showSer.Show(createStepEnd, fs_4);
                                 // If the final step ends without setting the flag, the exchange
                                 // being created is removed from the repository and the document
-                                // keys are dropped.
+                                // keys are dropped; it is neither shown nor signed nor sent.
                                 if (_itemLoc.GetItem<bool>("RosStat:NextStepMaster") == false)//окончание
                                 {
                                     _repository.Remove(_itemLoc.GetItem<IDocumentExchange>("RosStat:SelectedDocument"));
                                     _itemLoc.Remove("RosStat:Document");
                                     _itemLoc.Remove("RosStat:DocumentPack");
                                 }
-                                _itemLoc.Remove("RosStat:NextStepMaster");
-                                // An exchange left in the draft state goes to the drafts node. Any
+                                // Otherwise an exchange left as a draft goes to the drafts node. Any
                                 // other state runs Express, which signs and may send it at once.
-                                if (_itemLoc.GetItem<IDocumentExchange>("RosStat:SelectedDocument").State == "Черновик")
+                                else if (_itemLoc.GetItem<IDocumentExchange>("RosStat:SelectedDocument").State == "Черновик")
                                     _treeview.Presenter.NavigateTo("dirtyDocumentExchangesNode");
                                 else
                                     Express();
+                                _itemLoc.Remove("RosStat:NextStepMaster");
                             }
                             else _itemLoc.Remove("RosStat:DocumentPack");
                         }

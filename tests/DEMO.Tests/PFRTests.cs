@@ -88,7 +88,7 @@ namespace DEMO.Tests
             Run("pfr:CreateReportDoc", Press("OK"));
             Tree.Presenter.NavigateTo("docsDirtyNode");
             Assert.Equal("РСВ-1 2012", Assert.IsAssignableFrom<IDocumentPack>(Grid.Rows.Cast<DataGridViewRow>().Single().DataBoundItem).Name);
-            Assert.IsType<InformationView>(Space("contentDocumentDetailsSpace"));
+            Assert.IsType<DocumentView>(Space("contentSpace"));
             Assert.Equal("Черновики (1)", Tree.GetTreeNodebyName("docsDirtyNode").Text);
 
             Tree.Presenter.NavigateTo("dirtyDocumentExchangesNode");

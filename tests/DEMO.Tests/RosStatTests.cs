@@ -216,6 +216,27 @@ namespace DEMO.Tests
             Click("RosStat:CreateDoc");
             Assert.Empty(Exchanges);
 
+            // So closed after "Создать и отправить", the exchange is dropped and neither signed nor
+            // sent: no report follows the wizard.
+            List<string> shown = new List<string>();
+            Dialogs.OnNextDialog(f =>
+            {
+                Dialogs.OnNextDialog(g =>
+                {
+                    Dialogs.OnNextDialog(h =>
+                    {
+                        Dialogs.OnNextDialog(i => { Dialogs.OnNextDialog(r => { shown.Add(r.Text); r.Close(); }); i.Close(); });
+                        Dialogs.Click(h, "Создать и отправить");
+                    });
+                    Dialogs.Click(g, "Далее >");
+                });
+                Dialogs.Click(f, "Далее >");
+            });
+            Click("RosStat:CreateDoc");
+            Dialogs.Reset();
+            Assert.Empty(shown);
+            Assert.Empty(Exchanges);
+
             // No flag is left over: a first step closed by its box ends the next run. The probe
             // dialog takes the answer meant for a second step that must not come.
             CreateLetter("Первое");

@@ -23,7 +23,7 @@ namespace DEMO.RosStat.View
 
         public void NotImplemented()
         {
-            MessageBox.Show("Недоступно в демо версии", "Фельдъегерь 3.0", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show("Недоступно в демо версии", "Электронный документооборот", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         /// <summary>Hands the files of the exchange on to the sign step and goes on.</summary>
