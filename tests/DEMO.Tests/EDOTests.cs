@@ -113,6 +113,7 @@ namespace DEMO.Tests
             Assert.IsType<ContentContrAgentsView>(Space("contentSpace").ActiveSmartPart);
             Assert.Equal("АО \"Уральские станки\"", ((IContrAgent)search.grid.Rows.Cast<DataGridViewRow>().Single().DataBoundItem).Name);
             Dialogs.Click(search, "Добавить");
+            Dialogs.Click(search, "Добавить");   // a partner already added is not added again
             Assert.Single(((ContentFavoriteContrAgent)Space("contentContrAgentsResultSpace").ActiveSmartPart).grid.Rows);
 
             Tree.Presenter.NavigateTo("favoritesCounterparties");
@@ -183,6 +184,34 @@ namespace DEMO.Tests
             Answer("OK", "OK");
             Click("edo:Import");
             Assert.Equal("Счет-фактура", Repository.GetDirtyDocument().Single().DocType);
+        }
+
+        [Fact]
+        public void ADialogClosedByItsBoxLeavesNoDraftAndTheNextCommandStartsFresh()
+        {
+            System.Action<Form> box = f => f.Close();
+            Dialogs.Click(Search(""), "Добавить");
+            Answer("OK", box);
+            Click("edo:Import");
+            Answer("OK", box);
+            Click("edo:Create");
+            Answer("OK", "OK", box);
+            Click("edo:Create");
+            Answer("OK", box);
+            Click("edo:Letter");
+            Assert.Empty(Repository.GetAll());
+
+            Answer("OK", "Сохранить");
+            Click("edo:Letter");
+            Assert.Equal("Письмо", Repository.GetAll().Single().DocType);
+            Answer("Yes");
+            Click("edo:Delete");   // the letter, now deleted, stays selected in its folder
+            Answer("OK", box);
+            Click("edo:Letter");
+            Assert.Equal("deletedDocumentsNode", SelectedNode);
+            Answer("OK", "OK");
+            Click("edo:Import");
+            Assert.Equal(new[] { "Письмо", "Счет-фактура" }, Repository.GetAll().Select(d => d.DocType));
         }
 
         [Fact]

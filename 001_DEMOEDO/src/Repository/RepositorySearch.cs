@@ -11,7 +11,8 @@ namespace DEMO.EDO.Repository
 
         public void Add(IContrAgent agent)
         {
-            _agents.Add(agent);
+            if (!_agents.Contains(agent))
+                _agents.Add(agent);
         }
 
         public void SetSearchResult(IEnumerable<IContrAgent> agents)

@@ -11,7 +11,7 @@ namespace DEMO.EDO.View
     /// <summary>
     /// Partner step of edo:Create, edo:Letter and edo:Import. OK gives the selected partners to the
     /// document under "edo:Document", made here as a new draft of docType if no earlier step made
-    /// one; cancel removes the key.
+    /// one. The dialog holds the document while it is open, so Отмена or its × leaves the key unset.
     /// </summary>
     public class ContrAgentViewPresenter : IViewPresenter<ContrAgentView>
     {
@@ -19,6 +19,7 @@ namespace DEMO.EDO.View
         private IItemLocator _itemLoc;
         private string _docType;
         private ContrAgentView _view;
+        private IDocumentExchange _doc;
 
         public ContrAgentViewPresenter(IServiceLocator serLoc, IItemLocator itemLoc, string docType)
         {
@@ -30,6 +31,8 @@ namespace DEMO.EDO.View
         public void SetView(ContrAgentView view)
         {
             _view = view;
+            _doc = _itemLoc.GetItem<IDocumentExchange>("edo:Document");
+            _itemLoc.Remove("edo:Document");
             _view.grid.DataSource = _serLoc.GetService<IEDORepositorySearchRepository>().GetSearchAgents();
         }
 
@@ -40,7 +43,7 @@ namespace DEMO.EDO.View
                 pack.Add((IContrAgent)row.DataBoundItem);
             if (pack.Count == 0)
                 return;
-            IDocumentExchange doc = _itemLoc.GetItem<IDocumentExchange>("edo:Document") ?? DocumentCreator.Create(_docType, "1.00");
+            IDocumentExchange doc = _doc ?? DocumentCreator.Create(_docType, "1.00");
             doc.DocumentPack = pack;
             _itemLoc.Add(doc, "edo:Document");
             _serLoc.GetService<IShowService>().CloseActive();
@@ -48,7 +51,6 @@ namespace DEMO.EDO.View
 
         public void CloseView()
         {
-            _itemLoc.Remove("edo:Document");
             _serLoc.GetService<IShowService>().CloseActive();
         }
     }

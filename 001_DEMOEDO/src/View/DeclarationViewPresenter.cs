@@ -36,6 +36,10 @@ namespace DEMO.EDO.View
             // ShowTitle reads doc.Knd, so the document must be fetched from the item locator
             // before it is called.
             doc = _itemLoc.GetItem<IDocumentExchange>("edo:Document");
+            // The editor holds the document while it is open and only Сохранить gives it back, so
+            // the editor closed by Отмена or its × leaves neither key behind.
+            _itemLoc.Remove("edo:Document");
+            _itemLoc.Remove("edo:SelectedDocument");
             ShowTitle();
         }
         public void ShowTitle()
