@@ -72,7 +72,7 @@ namespace DEMO.Infrastructure.Module
             DeckWorkspace treeSpace = (DeckWorkspace)_serviceLocator.GetService<IWorkSpaceLocator>().GetWorkSpace("treeViewWorkSpace");
             NavigationTreeView tree = treeSpace.ActiveSmartPart as NavigationTreeView;
             if (!_nodeSelected && tree != null && tree.SelectedNode != null)
-                tree.Presenter.NavigateTo(tree.SelectedNode.Name);
+                tree.Presenter.OnNodeSelected(tree.SelectedNode);
         }
 
         protected abstract void AfterInit();

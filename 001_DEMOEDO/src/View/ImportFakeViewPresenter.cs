@@ -17,6 +17,7 @@ namespace DEMO.EDO.View
         IServiceLocator _serLoc;
         IItemLocator _itemLoc;
         IShowService _showSer;
+        IDocumentExchange _doc;
 
         public ImportFakeViewPresenter(IServiceLocator serLoc, IItemLocator itemLoc)
         {
@@ -31,6 +32,10 @@ namespace DEMO.EDO.View
         public void SetView(IImportFakeView view)
         {
             _view = view;
+            // The dialog holds the document while it is open and OK gives it back under
+            // "edo:Document", so Отмена or its × imports nothing.
+            _doc = _itemLoc.GetItem<IDocumentExchange>("edo:Document");
+            _itemLoc.Remove("edo:Document");
 
             _view.grid.Rows.Add();
             _view.grid[0, 0].Value = "Счет-фактура";
@@ -45,6 +50,7 @@ namespace DEMO.EDO.View
 
         public void SetDocument()
         {
+            _itemLoc.Add(_doc, "edo:Document");
             CloseView();
         }
 
