@@ -612,10 +612,11 @@ namespace DEMO.EDO
 
                 IDocumentExchange d = _itemLoc.GetItem<IDocumentExchange>("edo:SelectedDocument");
                 // A document already in state "Черновик" is passed to the repository's Add. Any
-                // other state is set to "Черновик" and the drafts folder opens.
-                if(d.State=="Черновик")
+                // other state is set to "Черновик" and the drafts folder opens. With nothing
+                // selected, only RefreshDoc runs.
+                if(d != null && d.State=="Черновик")
                     _repository.Add(d);
-                else
+                else if (d != null)
                 {
                     d.State = "Черновик";
                     _tsms.Refresh();

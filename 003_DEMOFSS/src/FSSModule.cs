@@ -192,9 +192,8 @@ namespace DEMO.FSS
 
         /// <summary>
         /// The calculation first: "Сохранить" stores a draft (DeclarationViewPresenter), "Далее"
-        /// goes on to the wizard, whose sign step makes the exchange. The step marks the choice on
-        /// the pack only (the exchange stays "Черновик"), so the pack's state decides whether the
-        /// exchange is signed, or signed and sent, here.
+        /// goes on to the wizard, whose sign step makes the exchange as a draft, signed, or in
+        /// processing; here the exchange is then signed, or signed and sent, by that state.
         /// </summary>
         [CommandHandler("fss:CreateDoc")]
         public void OnCreateDoc()
@@ -214,14 +213,14 @@ namespace DEMO.FSS
             IDocumentExchange doc = SelectedDocument();
             if (doc != null)
             {
-                string packState = doc.DocumentPack[0].State;
-                if (packState == "Черновик")
+                string state = doc.State;
+                if (state == "Черновик")
                     _treeview.Presenter.NavigateTo("dirtyDocumentExchangesNode");
                 else
                 {
                     List<IDocumentExchange> list = new List<IDocumentExchange> { doc };
                     List<IActivity> act = new List<IActivity> { new SignedActivity(list, _serLoc) };
-                    if (packState == "Завершен")
+                    if (state == "Отправлен/Принят")
                         act.Add(new SendActivity(list, _serLoc));
                     foreach (IActivity activity in act)
                         activity.Run();

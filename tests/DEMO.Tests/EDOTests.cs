@@ -184,6 +184,14 @@ namespace DEMO.Tests
             Answer("OK", "OK");
             Click("edo:Import");
             Assert.Equal("Счет-фактура", Repository.GetDirtyDocument().Single().DocType);
+
+            // A click on the column header, as the grid raises it (row -1), chooses nothing.
+            ImportFakeViewPresenter import = new ImportFakeViewPresenter(_module.Services, new DEMO.EDO.Services.ItemLocator());
+            using (ImportFakeView view = new ImportFakeView(import, null))
+            {
+                import.GetDocType(view.grid, new DataGridViewCellEventArgs(0, -1));
+                Assert.Equal("Счет-фактура", view.txt.Text);
+            }
         }
 
         [Fact]

@@ -215,6 +215,12 @@ namespace DEMO.Tests
             Assert.IsType<InfoView>(Space("contentSpace"));
             Go("trashDocumentsNode");
             Assert.IsType<ContentView>(Space("contentSpace"));
+
+            // Each row's icon follows the state of its own document.
+            IDocument accepted = Sent();
+            Grid.DataSource = new List<IDocument> { doc, accepted };
+            Application.DoEvents();
+            Assert.True(((Image)Grid.Rows[1].Cells[0].Value).Width > ((Image)Grid.Rows[0].Cells[0].Value).Width);
         }
 
         [Fact]

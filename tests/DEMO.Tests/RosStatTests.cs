@@ -416,22 +416,24 @@ namespace DEMO.Tests
             DocumentExchange signed = Exchange("Подписан", "Отправлено/Ожидание", "Получено/Ожидание");
             DocumentExchange inProcess = Exchange("Отправлен/Принят", "Отправлено/Ожидание", "Получено/Ожидание");
             DocumentExchange lastSent = Exchange("Отправлен/Принят", "Получено/Получено", "Отправлено/Ожидание");
+            DocumentExchange empty = Exchange("Подписан");
 
-            IActivity send = new SendActivity(new[] { signed, inProcess, lastSent }, _module.Services);
+            IActivity send = new SendActivity(new[] { signed, inProcess, lastSent, empty }, _module.Services);
             send.Run();
             // Promoted only: its transactions wait for the next run.
             Assert.Equal(new[] { "Отправлен/Принят", "Ожидание" }, new[] { signed.State, signed.DocumentTransactions[0].state });
             Assert.Equal(new[] { "Отправлен/Принят", "Отправлено" }, new[] { inProcess.State, inProcess.DocumentTransactions[0].state });
             // Its last transaction went out: the exchange is done.
             Assert.Equal("Завершен", lastSent.State);
-            Assert.Contains("Сообщений для отправки: 3", send.processing);
+            Assert.Contains("Сообщений для отправки: 4", send.processing);
 
-            // Receiving stops at a waiting outgoing transaction and skips what is not in process.
-            DocumentExchange draft = Exchange("Черновик", "Получено/Ожидание");
-            IActivity receive = new ReceiveActivity(new[] { signed, inProcess, draft }, _module.Services);
+            // Receiving stops at a waiting outgoing transaction; what is not in process is neither
+            // received nor closed.
+            DocumentExchange draft = Exchange("Черновик", "Получено/Ожидание", "Отправлено/Отправлено");
+            IActivity receive = new ReceiveActivity(new[] { signed, inProcess, draft, empty }, _module.Services);
             receive.Run();
             Assert.Equal(new[] { "Ожидание", "Ожидание" }, signed.DocumentTransactions.Select(t => t.state));
-            Assert.Equal(new[] { "Отправлен/Принят", "Черновик" }, new[] { signed.State, draft.State });
+            Assert.Equal(new[] { "Отправлен/Принят", "Черновик", "Отправлен/Принят" }, new[] { signed.State, draft.State, empty.State });
             Assert.Equal(new[] { "Завершен", "Получено" }, new[] { inProcess.State, inProcess.DocumentTransactions[1].state });
 
             IActivity sign = new SignedActivity(new[] { draft }, _module.Services);

@@ -9,11 +9,7 @@ namespace DEMO.EDO.View
         public ImportFakeView(ImportFakeViewPresenter presenter, IItemLocator itemLoc)
             : base(presenter.SetDocument, presenter.CloseView)
         {
-            grid.CellClick += (sender, e) =>
-            {
-                if (e.RowIndex >= 0)
-                    presenter.GetDocType(sender, e);
-            };
+            grid.CellClick += presenter.GetDocType;
             presenter.SetView(this);
         }
     }

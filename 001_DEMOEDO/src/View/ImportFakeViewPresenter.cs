@@ -55,12 +55,13 @@ namespace DEMO.EDO.View
         }
 
         /// <summary>
-        /// Expects the click to be on a grid cell that holds a value. The cell's text becomes the
-        /// chosen type.
+        /// The text of a clicked cell that holds a value becomes the chosen type; a click on the
+        /// header or on an empty cell changes nothing.
         /// </summary>
         public void GetDocType(object sender, DataGridViewCellEventArgs e)
         {
-            _view.txt.Text = _view.grid[e.ColumnIndex, e.RowIndex].Value.ToString();
+            if (e.RowIndex >= 0 && _view.grid[e.ColumnIndex, e.RowIndex].Value != null)
+                _view.txt.Text = _view.grid[e.ColumnIndex, e.RowIndex].Value.ToString();
         }       
     }
 }

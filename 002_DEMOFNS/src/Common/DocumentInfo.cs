@@ -42,10 +42,6 @@ namespace DEMO.FNS.Common
             }
         }
 
-        /// <summary>
-        /// The setter touches the bitmap it is replacing before storing the new one, so a null
-        /// current icon makes the assignment throw.
-        /// </summary>
         public Bitmap icon
         {
             get
@@ -57,8 +53,8 @@ namespace DEMO.FNS.Common
             }
             set
             {
-                _icon.MakeTransparent();
                 _icon = value;
+                _icon.MakeTransparent();
             }
         }
 

@@ -69,27 +69,32 @@ namespace DEMO.FNS.View
                 Bitmap take = new Bitmap(Resource.processing);
                 Bitmap sendByTax = new Bitmap(Resource.send);
 
-                // The state is read from _doc, the last selected document, not from the row being
-                // painted. OnSelectedDocument must have run before rows paint.
-                switch (this._doc.State)
+                // The state is read from the document of the row being painted.
+                switch (((IDocument)this._view.grid.Rows[e.RowIndex].DataBoundItem).State)
                 {
                     // "Принят" adds the processing mark and "Завершен" adds the send mark. Any
                     // other state shows only the two base images.
                     case "Принят":
                         Bitmap tmpProc = this.DefaultImage(bmpOut, outmessage);
                         Bitmap procRes = this.DefaultImage(tmpProc, take);
+                        tmpProc.Dispose();
                         this._view.grid.Rows[e.RowIndex].Cells[0].Value = procRes;
-                        return;
+                        break;
                     case "Завершен":
                         Bitmap tmpSED = this.DefaultImage(bmpOut, outmessage);
                         Bitmap result = this.DefaultImage(tmpSED, sendByTax);
+                        tmpSED.Dispose();
                         this._view.grid.Rows[e.RowIndex].Cells[0].Value = result;
-                        return;
+                        break;
                     default:
                         Bitmap tmpDef = this.DefaultImage(bmpOut, outmessage);
                         this._view.grid.Rows[e.RowIndex].Cells[0].Value = tmpDef;
-                        return;
+                        break;
                 }
+                bmpOut.Dispose();
+                outmessage.Dispose();
+                take.Dispose();
+                sendByTax.Dispose();
             }
         }
         private Bitmap DefaultImage(Bitmap bmp1, Bitmap bmp2)
@@ -99,9 +104,11 @@ namespace DEMO.FNS.View
             int totalwidth = bmp1.Width + bmp2.Width;
             int maxHeight = System.Math.Max(bmp1.Height, bmp2.Height);
             Bitmap bitmap = new Bitmap(totalwidth, maxHeight);
-            Graphics graphics = Graphics.FromImage(bitmap);
-            graphics.DrawImage(bmp1, 0, 0, bmp1.Width, bmp1.Height);
-            graphics.DrawImage(bmp2, bmp1.Width, 0);
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                graphics.DrawImage(bmp1, 0, 0, bmp1.Width, bmp1.Height);
+                graphics.DrawImage(bmp2, bmp1.Width, 0);
+            }
             bitmap.MakeTransparent();
             return bitmap;
         }

@@ -118,8 +118,7 @@ namespace DEMO.FSS.View
         public void CreateAndSignDocument()
         {
             _docPack = new List<IDocumentPack>();
-            // Only the pack status differs from CreateDocument. The exchange record keeps
-            // "Черновик".
+            // The pack and the exchange record are stored as signed.
             _docPack.Add(new DocumentPack("Расчет Форма-4 ФСС РФ", "Непроверен",
                 "0e043fu39dj3d923kd90234.bin", "Подписан"));
 
@@ -131,7 +130,7 @@ namespace DEMO.FSS.View
             _docTrans.Add(new DocumentTransaction(bmp3, "Протокол с квитанцией от ФСС", null,
                                               "Успешно", "Ожидание", "Получено"));
             _doc = new DocumentExchange("2014", "За 9 месяцев", DateTime.Now, DateTime.Now,
-                                       DateTime.Now, "Черновик",
+                                       DateTime.Now, "Подписан",
                                        "Непроверен", _docTrans, _docPack);
             _repository = _serLoc.GetService<IFSSDocumentRepository>();
             _repository.Add(_doc);
@@ -156,7 +155,7 @@ namespace DEMO.FSS.View
             _docTrans.Add(new DocumentTransaction(bmp3, "Протокол с квитанцией от ФСС", null,
                                               "Успешно", "Ожидание", "Получено"));
             _doc = new DocumentExchange("2014", "За 9 месяцев", DateTime.Now, DateTime.Now,
-                                       DateTime.Now, "Черновик",
+                                       DateTime.Now, "Отправлен/Принят",
                                        "Непроверен", _docTrans, _docPack);
             _repository = _serLoc.GetService<IFSSDocumentRepository>();
             _repository.Add(_doc);

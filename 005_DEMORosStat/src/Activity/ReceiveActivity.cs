@@ -41,8 +41,8 @@ namespace DEMO.RosStat.Activity
             {
                 List<IDocumentTransaction> transactions = new List<IDocumentTransaction>();
                 List<IDocumentExchange> removeIDocExchange = new List<IDocumentExchange>();
-                // Only documents in StateNames.Processing take part. The others are skipped here
-                // but still reach the closing check below.
+                // Only documents in StateNames.Processing take part, in receipt and in the closing
+                // check below.
                 foreach (IDocumentExchange DocExch in _docList)
                 {//проверяем атомарность операции
                     if (DocExch.State != StateNames.Processing)
@@ -79,8 +79,8 @@ namespace DEMO.RosStat.Activity
                 }
                 foreach (IDocumentExchange DocExch in _docList)
                 {//проверяем дальнейшии транзакции в набор
-                    // Every document needs at least one transaction, or this index throws.
-                    if (DocExch.DocumentTransactions[DocExch.DocumentTransactions.Count - 1].state != StateExchangeNames.waiting)
+                    if (!removeIDocExchange.Contains(DocExch) && DocExch.DocumentTransactions.Count > 0
+                        && DocExch.DocumentTransactions[DocExch.DocumentTransactions.Count - 1].state != StateExchangeNames.waiting)
                     {//если последья транзакция значин сообщение об отправке/получение, то закрываем док-т
                         DocExch.State = StateNames.Send;
                     }

@@ -80,11 +80,12 @@ namespace DEMO.RosStat.Activity
                     transact.createDate = DateTime.Now;
                 }
                 // This loop covers all documents, including ones just promoted. A promoted
-                // document whose last transaction is not waiting goes straight to "Завершен". An
-                // empty transaction list makes the index throw.
+                // document whose last transaction is not waiting goes straight to "Завершен"; one
+                // with no transactions yet stays as it is.
                 foreach (IDocumentExchange DocExch in _docList)
                 {//проверяем дальнейшии транзакции в набор
-                    if (DocExch.DocumentTransactions[DocExch.DocumentTransactions.Count - 1].state != StateExchangeNames.waiting)
+                    if (DocExch.DocumentTransactions.Count > 0
+                        && DocExch.DocumentTransactions[DocExch.DocumentTransactions.Count - 1].state != StateExchangeNames.waiting)
                     {//если последья транзакция значин сообщение об отправке/получение, то закрываем док-т
                         DocExch.State = StateNames.Send;
                     }

@@ -18,8 +18,8 @@ namespace DEMO.RosStat.Services
 			if (transaction.state != "Ожидание")
 			{
 
-				// An unmatched header leaves infoTextKey as set by the previous call on this
-				// instance, or empty on the first call.
+				// An unmatched header leaves the message empty.
+				infoTextKey = "";
 				switch (transaction.header)
 				{
 					case "Подтверждение":
@@ -44,8 +44,8 @@ namespace DEMO.RosStat.Services
 						break;
 				}
 				
-				ReceiptView form = new ReceiptView(infoTextKey);
-				form.ShowDialog();
+				using (ReceiptView form = new ReceiptView(infoTextKey))
+					form.ShowDialog();
 			}
 		}
 	}
