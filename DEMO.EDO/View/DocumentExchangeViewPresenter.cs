@@ -4,7 +4,6 @@ using DEMO.Utility.Services;
 using DEMO.Utility;
 using DEMO.EDO.Common;
 using DEMO.EDO.DataCreator;
-using DEMO.Computer;
 using DEMO.Utility.PAO;
 using DEMO.Utility.PAO.DataAccessLayer.DataCreators;
 using DEMO.Services;
@@ -13,7 +12,6 @@ using DEMO.EDO.Repository;
 using DEMO.EDO.Services;
 using System.Windows.Forms;
 using System.Drawing;
-using DEMO.EDO.MyTest;
 
 
 namespace DEMO.EDO.View

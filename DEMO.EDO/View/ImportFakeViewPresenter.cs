@@ -6,7 +6,6 @@ using DEMO.Utility.Services;
 using DEMO.Utility;
 using DEMO.EDO.Common;
 using DEMO.Utility.Forms;
-using DEMO.Common;
 
 
 namespace DEMO.EDO.View
