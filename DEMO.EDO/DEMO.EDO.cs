@@ -40,7 +40,7 @@ namespace DEMO.EDO
         /// </summary>
         private bool isLoaded;
         private IEDODocumentRepository _repository;
-        private IEDORepositorySearchRepository _repositoryPack;
+        private IEDORepositorySearchRepository _searchRepository;
         // Транспортный объект
         private ItemLocator _itemLoc;
         // Менеджер панели
@@ -107,7 +107,7 @@ namespace DEMO.EDO
             _serLoc.Register<IEDODocumentRepository>(new docRepository());
             _serLoc.Register<IEDORepositorySearchRepository>(new RepositorySearch());
             _repository = _serLoc.GetService<IEDODocumentRepository>();
-            _repositoryPack = _serLoc.GetService<IEDORepositorySearchRepository>();
+            _searchRepository = _serLoc.GetService<IEDORepositorySearchRepository>();
 
         }
 
@@ -281,10 +281,10 @@ namespace DEMO.EDO
                     _treeview.Presenter.NavigateTo("contractingPartiesSearch");
                     break;
                 case "contractingPartiesSearch":
-                    ContrAgentShow(new List<IContrAgent>(_repositoryPack.GetContractingPartiesSearch()));
+                    ContrAgentShow(new List<IContrAgent>(_searchRepository.GetContractingPartiesSearch()));
                     break;
                 case "favoritesCounterparties":
-                    FavoritesContrAgentShow(new List<IContrAgent>(_repositoryPack.GetSearchAgents()));
+                    FavoritesContrAgentShow(new List<IContrAgent>(_searchRepository.GetSearchAgents()));
                     break;
                 case "dirtyDocumentsNode":
                     DirtyDocumentShow(new List<IDocumentExchange>(_repository.GetDirtyDocument()));
@@ -343,7 +343,7 @@ namespace DEMO.EDO
         {
             // Creating needs at least one partner in the search repository. The three dialogs run
             // in sequence, and each runs only if the previous one left "edo:Document" set.
-            if (_repositoryPack.Count() > 0)
+            if (_searchRepository.Count() > 0)
             {
                 IFormStyle form = new FormStyle("Выбор документа", new Size(650, 370), FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);
                 CreateDocumentViewPresenter presenter = new CreateDocumentViewPresenter(_serLoc, _itemLoc);
@@ -395,7 +395,7 @@ namespace DEMO.EDO
 
             // Letters skip the document-type dialog and go from partner choice straight to the
             // editor.
-            if (_repositoryPack.Count() > 0)
+            if (_searchRepository.Count() > 0)
             {
                 IFormStyle form = new FormStyle("Выбор контрагента", new Size(570, 200), FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);
                 ContrAgentViewPresenter presenter = new ContrAgentViewPresenter(_serLoc, _itemLoc, "Письмо");
@@ -429,7 +429,7 @@ namespace DEMO.EDO
         [DEMO.Utility.CommandHandler("edo:Import")]
         public void OnImport()
         {
-            if (_repositoryPack.Count() > 0)
+            if (_searchRepository.Count() > 0)
             {
                 IFormStyle form = new FormStyle("Выбор контрагента", new Size(570, 200), FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);
                 ContrAgentViewPresenter presenter = new ContrAgentViewPresenter(_serLoc, _itemLoc, "Счет-фактура");

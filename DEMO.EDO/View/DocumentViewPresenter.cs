@@ -21,14 +21,14 @@ namespace DEMO.EDO.View
         IDocumentExchange _doc;
         IItemLocator _itemLoc;
         IEventAggregator _eventAgg;
-        IEDORepositorySearchRepository _repositoryPack;
+        IEDORepositorySearchRepository _searchRepository;
 
         public DocumentViewPresenter(IServiceLocator serLoc, IItemLocator itemLoc)
         {
             _itemLoc = itemLoc;
             _serLoc = serLoc;
             _repository = _serLoc.GetService<IEDODocumentRepository>();
-            _repositoryPack = serLoc.GetService<IEDORepositorySearchRepository>();
+            _searchRepository = serLoc.GetService<IEDORepositorySearchRepository>();
 
             _eventAgg = _serLoc.GetService<IEventAggregator>();
             // OnRefreshDocuments runs for every TreeNode publication on the aggregator, so SetView
@@ -141,10 +141,10 @@ namespace DEMO.EDO.View
         {
             switch(e.Data.Name)
             {
-                case "contractingPartiesSearch": _view.grid.DataSource = _repositoryPack.GetContractingPartiesSearch();
+                case "contractingPartiesSearch": _view.grid.DataSource = _searchRepository.GetContractingPartiesSearch();
                     break;
 
-                case "favoritesCounterparties": _view.grid.DataSource = _repositoryPack.GetSearchAgents();
+                case "favoritesCounterparties": _view.grid.DataSource = _searchRepository.GetSearchAgents();
                     break;
 
                 case "dirtyDocumentsNode": _view.grid.DataSource = _repository.GetDirtyDocument(); 

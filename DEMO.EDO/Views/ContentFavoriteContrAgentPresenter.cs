@@ -10,26 +10,26 @@ namespace DEMO.EDO.Views
     {
         private IServiceLocator _serLoc;
         private IItemLocator _itemLoc;
-        private IEDORepositorySearchRepository _repositoryPack;
+        private IEDORepositorySearchRepository _searchRepository;
         private ContentFavoriteContrAgent _view;
 
         public ContentFavoriteContrAgentPresenter(IServiceLocator serLoc, IItemLocator itemLoc)
         {
             _serLoc = serLoc;
             _itemLoc = itemLoc;
-            _repositoryPack = serLoc.GetService<IEDORepositorySearchRepository>();
+            _searchRepository = serLoc.GetService<IEDORepositorySearchRepository>();
             serLoc.GetService<IEventAggregator>().GetSubscription<ContrAgentsRefresh>().Subscribe(OnContrAgentsRefresh);
         }
 
         public void SetView(ContentFavoriteContrAgent view)
         {
             _view = view;
-            _view.grid.DataSource = _repositoryPack.GetSearchAgents();
+            _view.grid.DataSource = _searchRepository.GetSearchAgents();
         }
 
         private void OnContrAgentsRefresh(object sender, ContrAgentsRefresh e)
         {
-            _view.grid.DataSource = _repositoryPack.GetSearchAgents();
+            _view.grid.DataSource = _searchRepository.GetSearchAgents();
         }
     }
 }

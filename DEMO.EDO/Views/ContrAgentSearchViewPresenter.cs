@@ -15,7 +15,7 @@ namespace DEMO.EDO.Views
     {
         private IServiceLocator _serLoc;
         private IItemLocator _itemLoc;
-        private IEDORepositorySearchRepository _repositoryPack;
+        private IEDORepositorySearchRepository _searchRepository;
         private IEventAggregator _eventAgg;
         private ContrAgentSearchView _view;
 
@@ -23,7 +23,7 @@ namespace DEMO.EDO.Views
         {
             _serLoc = serLoc;
             _itemLoc = itemLoc;
-            _repositoryPack = serLoc.GetService<IEDORepositorySearchRepository>();
+            _searchRepository = serLoc.GetService<IEDORepositorySearchRepository>();
             _eventAgg = serLoc.GetService<IEventAggregator>();
             _eventAgg.GetSubscription<ContrAgentsRefresh>().Subscribe(OnContrAgentsRefresh);
         }
@@ -35,21 +35,21 @@ namespace DEMO.EDO.Views
 
         public void Search(string text)
         {
-            _repositoryPack.SetSearchResult(_serLoc.GetService<IRepositorySearch>().Search(text));
-            _view.grid.DataSource = _repositoryPack.GetContractingPartiesSearch();
+            _searchRepository.SetSearchResult(_serLoc.GetService<IRepositorySearch>().Search(text));
+            _view.grid.DataSource = _searchRepository.GetContractingPartiesSearch();
         }
 
         public void AddContrAgent()
         {
             if (_view.grid.CurrentRow == null)
                 return;
-            _repositoryPack.Add((IContrAgent)_view.grid.CurrentRow.DataBoundItem);
+            _searchRepository.Add((IContrAgent)_view.grid.CurrentRow.DataBoundItem);
             _eventAgg.Publication(this, new ContrAgentsRefresh());
         }
 
         private void OnContrAgentsRefresh(object sender, ContrAgentsRefresh e)
         {
-            _view.grid.DataSource = _repositoryPack.GetContractingPartiesSearch();
+            _view.grid.DataSource = _searchRepository.GetContractingPartiesSearch();
         }
     }
 }
