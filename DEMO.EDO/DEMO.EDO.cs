@@ -354,22 +354,22 @@ namespace DEMO.EDO
                 // Добавление  контрагента
                 if (_itemLoc.GetItem<IDocumentExchange>("edo:Document") != null)
                 {
-                    IFormStyle form1 = new FormStyle("Выбор контрагента", new Size(570, 200), FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);
+                    IFormStyle contrAgentForm = new FormStyle("Выбор контрагента", new Size(570, 200), FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);
                     // Passes the document kind to the partner dialog. OnLetter passes "Письмо"
                     // here.
-                    ContrAgentViewPresenter presenter1 = new ContrAgentViewPresenter(_serLoc, _itemLoc, "Счет-фактура");
-                    ContrAgentView view1 = new ContrAgentView(presenter1);
+                    ContrAgentViewPresenter contrAgentPresenter = new ContrAgentViewPresenter(_serLoc, _itemLoc, "Счет-фактура");
+                    ContrAgentView contrAgentView = new ContrAgentView(contrAgentPresenter);
                     _showSer = _serLoc.GetService<IShowService>();
                     // Запуск окна выбора контрагента
-                    _showSer.Show(view1, form1);
+                    _showSer.Show(contrAgentView, contrAgentForm);
                     if (_itemLoc.GetItem<IDocumentExchange>("edo:Document") != null)
                     {
-                        IFormStyle form2 = new FormStyle("Создание документа ", new Size(1110, 810), FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);
-                        IDeclarationViewPresenter presenter2 = new DeclarationViewPresenter(_serLoc, _itemLoc);
-                        DeclarationView view2 = new DeclarationView(presenter2);
+                        IFormStyle declarationForm = new FormStyle("Создание документа ", new Size(1110, 810), FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);
+                        IDeclarationViewPresenter declarationPresenter = new DeclarationViewPresenter(_serLoc, _itemLoc);
+                        DeclarationView declarationView = new DeclarationView(declarationPresenter);
                         _showSer = _serLoc.GetService<IShowService>();
                         // Запуск окна ввода документа
-                        _showSer.Show(view2, form2);
+                        _showSer.Show(declarationView, declarationForm);
                         // The drafts folder opens only when the editor dialog has set
                         // "edo:SelectedDocument".
                         if (_itemLoc.GetItem<IDocumentExchange>("edo:SelectedDocument") != null)
@@ -406,12 +406,12 @@ namespace DEMO.EDO
                 // Добавление  контрагента
                 if (_itemLoc.GetItem<IDocumentExchange>("edo:Document") != null)
                 {
-                    IFormStyle form1 = new FormStyle("Создание документа ", new Size(800, 600), FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);
-                    IDeclarationViewPresenter presenter1 = new DeclarationViewPresenter(_serLoc, _itemLoc);
-                    DeclarationView view1 = new DeclarationView(presenter1);
+                    IFormStyle declarationForm = new FormStyle("Создание документа ", new Size(800, 600), FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);
+                    IDeclarationViewPresenter declarationPresenter = new DeclarationViewPresenter(_serLoc, _itemLoc);
+                    DeclarationView declarationView = new DeclarationView(declarationPresenter);
                     _showSer = _serLoc.GetService<IShowService>();
                     // Запуск окна ввода документа
-                    _showSer.Show(view1, form1);
+                    _showSer.Show(declarationView, declarationForm);
                     if (_itemLoc.GetItem<IDocumentExchange>("edo:SelectedDocument") != null)
                         _treeview.Presenter.NavigateTo("dirtyDocumentsNode");
                 }
@@ -442,9 +442,9 @@ namespace DEMO.EDO
                 {
                     // This dialog is shown directly, not through the show service. The repository
                     // add below happens here, not inside it.
-                    ImportFakeViewPresenter presenter1 = new ImportFakeViewPresenter(_serLoc, _itemLoc);
-                    ImportFakeView view1 = new ImportFakeView(presenter1, _itemLoc);
-                    view1.ShowDialog();
+                    ImportFakeViewPresenter importPresenter = new ImportFakeViewPresenter(_serLoc, _itemLoc);
+                    ImportFakeView importView = new ImportFakeView(importPresenter, _itemLoc);
+                    importView.ShowDialog();
                     if (_itemLoc.GetItem<IDocumentExchange>("edo:Document") != null)
                     {
                         IDocumentExchange doc = _itemLoc.GetItem<IDocumentExchange>("edo:Document");
