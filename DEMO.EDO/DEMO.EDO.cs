@@ -329,10 +329,10 @@ namespace DEMO.EDO
         /// </summary>
         private void RefreshDoc()
         {
-            string s = _itemLoc.GetItem<string>("edo:SelectedNode");
-            TreeNode tn = new TreeNode();
-            tn.Name=s;
-            NavigationTreeNodeSelected(this, new EventArgs<TreeNode>(tn));
+            string nodeName = _itemLoc.GetItem<string>("edo:SelectedNode");
+            TreeNode node = new TreeNode();
+            node.Name=nodeName;
+            NavigationTreeNodeSelected(this, new EventArgs<TreeNode>(node));
         }
 
         /// <summary>
@@ -478,9 +478,9 @@ namespace DEMO.EDO
             {
                 // Sends only the single document stored as selected. The report dialog opens after
                 // Run returns.
-                IActivity ea = new SendActivity(new List<IDocumentExchange>() { _itemLoc.GetItem<IDocumentExchange>("edo:SelectedDocument") }, _serLoc);
-                ea.Run();
-                IEnumerable<IActivity> stateStory = new List<IActivity>() { ea };
+                IActivity activity = new SendActivity(new List<IDocumentExchange>() { _itemLoc.GetItem<IDocumentExchange>("edo:SelectedDocument") }, _serLoc);
+                activity.Run();
+                IEnumerable<IActivity> stateStory = new List<IActivity>() { activity };
                 IReportPresenter presenter = new ReportViewPresenter(_serLoc, stateStory);
                 new ReportView(presenter) { Text = "Подготовка к отправке документа" }.ShowDialog();
                 _tsms.Refresh();
@@ -582,13 +582,13 @@ namespace DEMO.EDO
                 // Deleting takes two steps. The first call marks the document "Удален" and opens
                 // the deleted folder. A second call on a document already in that state calls
                 // Remove on the repository. With nothing selected, only RefreshDoc runs.
-                IDocumentExchange d = _itemLoc.GetItem<IDocumentExchange>("edo:SelectedDocument");
-                if (d != null)
-                    if (d.State == "Удален")
-                        _repository.Remove(d);
+                IDocumentExchange doc = _itemLoc.GetItem<IDocumentExchange>("edo:SelectedDocument");
+                if (doc != null)
+                    if (doc.State == "Удален")
+                        _repository.Remove(doc);
                      else
                     {
-                        d.State = "Удален";
+                        doc.State = "Удален";
                         _tsms.Refresh();
                         _treeview.Presenter.NavigateTo("deletedDocumentsNode");
                     }
@@ -610,15 +610,15 @@ namespace DEMO.EDO
             if (dr == DialogResult.Yes)
             {
 
-                IDocumentExchange d = _itemLoc.GetItem<IDocumentExchange>("edo:SelectedDocument");
+                IDocumentExchange doc = _itemLoc.GetItem<IDocumentExchange>("edo:SelectedDocument");
                 // A document already in state "Черновик" is passed to the repository's Add. Any
                 // other state is set to "Черновик" and the drafts folder opens. With nothing
                 // selected, only RefreshDoc runs.
-                if(d != null && d.State=="Черновик")
-                    _repository.Add(d);
-                else if (d != null)
+                if(doc != null && doc.State=="Черновик")
+                    _repository.Add(doc);
+                else if (doc != null)
                 {
-                    d.State = "Черновик";
+                    doc.State = "Черновик";
                     _tsms.Refresh();
                     _treeview.Presenter.NavigateTo("dirtyDocumentsNode");
                 }
