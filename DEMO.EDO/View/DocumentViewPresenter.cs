@@ -36,7 +36,7 @@ namespace DEMO.EDO.View
             _eventAgg.GetSubscription<EventArgs<System.Windows.Forms.TreeNode>>().Subscribe(OnRefreshDocuments);
         }
 
-        System.Drawing.Bitmap bmp1;
+        System.Drawing.Bitmap _icon;
         /// <summary>
         /// Reads _doc, so it must be called only after OnSelectedDocument. States are matched by
         /// exact, case-sensitive string; an unlisted state returns null, so callers must handle a
@@ -51,70 +51,70 @@ namespace DEMO.EDO.View
                     {
                         // Each icon is copied into a new Bitmap, so MakeTransparent changes the
                         // copy, not the resource image.
-                        bmp1 = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.Xml24x24);
-                        bmp1.MakeTransparent();
+                        _icon = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.Xml24x24);
+                        _icon.MakeTransparent();
                     }
                     else
                     {
-                        bmp1 = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.newmessageout);
-                        bmp1.MakeTransparent();
+                        _icon = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.newmessageout);
+                        _icon.MakeTransparent();
                     }
                     break;
 
                 case "Удален":
-                    bmp1 = new System.Drawing.Bitmap((System.Drawing.Image)DEMO.Resources.Properties.Resource.Deleted);
-                    bmp1.MakeTransparent();
+                    _icon = new System.Drawing.Bitmap((System.Drawing.Image)DEMO.Resources.Properties.Resource.Deleted);
+                    _icon.MakeTransparent();
                     break;
 
                 case "Импортироован":
                     if (docType == "Счет-фактура")
                     {
-                        bmp1 = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.Xml24x24);
-                        bmp1.MakeTransparent();
+                        _icon = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.Xml24x24);
+                        _icon.MakeTransparent();
                     }
                     else
                     {
-                        bmp1 = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.newmessageout);
-                        bmp1.MakeTransparent();
+                        _icon = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.newmessageout);
+                        _icon.MakeTransparent();
                     }
                     break;
 
                 case "Завершен":
                     if (docType == "Счет-фактура")
                     {
-                        bmp1 = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.End);
-                        bmp1.MakeTransparent();
+                        _icon = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.End);
+                        _icon.MakeTransparent();
                     }
                     else
                     {
-                        bmp1 = new System.Drawing.Bitmap((System.Drawing.Image)DEMO.Resources.Properties.Resource.send);
-                        bmp1.MakeTransparent();
+                        _icon = new System.Drawing.Bitmap((System.Drawing.Image)DEMO.Resources.Properties.Resource.send);
+                        _icon.MakeTransparent();
                     }
                     break;
                 // Errors reuse the Deleted icon, so they look the same as deleted documents.
                 case "Ошибка":
-                    bmp1 = new System.Drawing.Bitmap((System.Drawing.Image)DEMO.Resources.Properties.Resource.Deleted);
-                    bmp1.MakeTransparent();
+                    _icon = new System.Drawing.Bitmap((System.Drawing.Image)DEMO.Resources.Properties.Resource.Deleted);
+                    _icon.MakeTransparent();
                     break;
 
                 // Обрабатывается (Промежуточные статусы)
                 case "В обработке":
                     if (docType == "Счет-фактура")
                     {
-                        bmp1 = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.processDocument);
-                        bmp1.MakeTransparent();
+                        _icon = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.processDocument);
+                        _icon.MakeTransparent();
                     }
                     else
                     {
-                        bmp1 = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.processLetter);
-                        bmp1.MakeTransparent();
+                        _icon = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.processLetter);
+                        _icon.MakeTransparent();
                     }
                     break;
 
                 // Если ничего не подходит
                 default: return null;
             }
-            return bmp1;
+            return _icon;
         }
 
         public void SetView(DocumentView view)
