@@ -51,30 +51,30 @@ namespace DEMO.EDO.View
                     {
                         // Each icon is copied into a new Bitmap, so MakeTransparent changes the
                         // copy, not the resource image.
-                        _icon = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.Xml24x24);
+                        _icon = new System.Drawing.Bitmap(global::EDO.Properties.Resources.Xml24x24);
                         _icon.MakeTransparent();
                     }
                     else
                     {
-                        _icon = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.newmessageout);
+                        _icon = new System.Drawing.Bitmap(global::EDO.Properties.Resources.newmessageout);
                         _icon.MakeTransparent();
                     }
                     break;
 
                 case "Удален":
-                    _icon = new System.Drawing.Bitmap((System.Drawing.Image)DEMO.Resources.Properties.Resource.Deleted);
+                    _icon = new System.Drawing.Bitmap(DEMO.Resources.Properties.Resource.Deleted);
                     _icon.MakeTransparent();
                     break;
 
                 case "Импортироован":
                     if (docType == "Счет-фактура")
                     {
-                        _icon = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.Xml24x24);
+                        _icon = new System.Drawing.Bitmap(global::EDO.Properties.Resources.Xml24x24);
                         _icon.MakeTransparent();
                     }
                     else
                     {
-                        _icon = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.newmessageout);
+                        _icon = new System.Drawing.Bitmap(global::EDO.Properties.Resources.newmessageout);
                         _icon.MakeTransparent();
                     }
                     break;
@@ -82,18 +82,18 @@ namespace DEMO.EDO.View
                 case "Завершен":
                     if (docType == "Счет-фактура")
                     {
-                        _icon = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.End);
+                        _icon = new System.Drawing.Bitmap(global::EDO.Properties.Resources.End);
                         _icon.MakeTransparent();
                     }
                     else
                     {
-                        _icon = new System.Drawing.Bitmap((System.Drawing.Image)DEMO.Resources.Properties.Resource.send);
+                        _icon = new System.Drawing.Bitmap(DEMO.Resources.Properties.Resource.send);
                         _icon.MakeTransparent();
                     }
                     break;
                 // Errors reuse the Deleted icon, so they look the same as deleted documents.
                 case "Ошибка":
-                    _icon = new System.Drawing.Bitmap((System.Drawing.Image)DEMO.Resources.Properties.Resource.Deleted);
+                    _icon = new System.Drawing.Bitmap(DEMO.Resources.Properties.Resource.Deleted);
                     _icon.MakeTransparent();
                     break;
 
@@ -101,12 +101,12 @@ namespace DEMO.EDO.View
                 case "В обработке":
                     if (docType == "Счет-фактура")
                     {
-                        _icon = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.processDocument);
+                        _icon = new System.Drawing.Bitmap(global::EDO.Properties.Resources.processDocument);
                         _icon.MakeTransparent();
                     }
                     else
                     {
-                        _icon = new System.Drawing.Bitmap((System.Drawing.Image)global::EDO.Properties.Resources.processLetter);
+                        _icon = new System.Drawing.Bitmap(global::EDO.Properties.Resources.processLetter);
                         _icon.MakeTransparent();
                     }
                     break;
