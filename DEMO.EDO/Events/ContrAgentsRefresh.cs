@@ -29,19 +29,19 @@ namespace DEMO.EDO.Events
     /// </summary>
     public class InfoContrAgent : EventArgs
     {
-         bool b;
-         UserControl c;
+         bool _checked;
+         UserControl _control;
 
       public bool  Checked
         {
-            get { return b; }
-            private set { b = value; }
+            get { return _checked; }
+            private set { _checked = value; }
         }
 
         public UserControl Control
       {
-          get { return c; }
-          private set { c = value; }
+          get { return _control; }
+          private set { _control = value; }
       }
 
         public InfoContrAgent(UserControl control, bool cheked)

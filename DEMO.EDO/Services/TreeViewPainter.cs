@@ -64,9 +64,9 @@ namespace DEMO.EDO.Services
 
         private int EnumerableCount(IEnumerable enumerator)
         {
-            int c = 0;
-            foreach (object o in enumerator) c++;
-            return c;
+            int count = 0;
+            foreach (object item in enumerator) count++;
+            return count;
         }
     }
 }

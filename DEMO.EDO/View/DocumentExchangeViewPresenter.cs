@@ -65,8 +65,8 @@ namespace DEMO.EDO.View
                 // event's own collection.
                 _transactionList = new List<IDocumentTransaction>();
 
-                foreach (IDocumentTransaction doc in coll)
-                    _transactionList.Add(doc);                
+                foreach (IDocumentTransaction transaction in coll)
+                    _transactionList.Add(transaction);                
 
                 _view.grid.DataSource = _transactionList;
                 // Styles are applied only after binding, because the grid rows exist only once
