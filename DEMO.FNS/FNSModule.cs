@@ -267,12 +267,12 @@ namespace DEMO.FNS
         {
             // Reads back the node name that NavigationTreeNodeSelected stores under
             // "fns:SelectedNode".
-            string s = _itemLoc.GetItem<string>("fns:SelectedNode");
+            string nodeName = _itemLoc.GetItem<string>("fns:SelectedNode");
             // The handler switches only on the node name, so a bare node carrying just the stored
             // name is enough to reselect the current node and reload its lists.
-            TreeNode n = new TreeNode();
-            n.Name = s;
-            NavigationTreeNodeSelected(this, new EventArgs<TreeNode>(n));
+            TreeNode node = new TreeNode();
+            node.Name = nodeName;
+            NavigationTreeNodeSelected(this, new EventArgs<TreeNode>(node));
         }
         #region Commands
         [CommandHandler("fns:ExchangeMail")]
@@ -346,9 +346,9 @@ namespace DEMO.FNS
             _receiveAct.Run();
             IReportPresenter pr = new ReportViewPresenter(_serLoc,
                                                                   _receiveAct);
-            ReportView ui1 = new ReportView(pr);
-            ui1.Text = "Прием почты";
-            ui1.ShowDialog();
+            ReportView repUi = new ReportView(pr);
+            repUi.Text = "Прием почты";
+            repUi.ShowDialog();
             _tsms.Refresh();
             if (doc != null)
                 if (doc.DocumentExchange[0].state == "Завершен")
@@ -380,9 +380,9 @@ namespace DEMO.FNS
             _sendAct.Run();
             IReportPresenter pr = new ReportViewPresenter(_serLoc,
                                                                   _sendAct);
-            ReportView ui1 = new ReportView(pr);
-            ui1.Text = "Отправка почты";
-            ui1.ShowDialog();
+            ReportView repUi = new ReportView(pr);
+            repUi.Text = "Отправка почты";
+            repUi.ShowDialog();
             if (doc != null && doc.State == "Завершен")
                 _treeview.Presenter.NavigateTo("sentDocumentsNode");
             else
@@ -455,9 +455,9 @@ namespace DEMO.FNS
                                            _serLoc);
                 act.Run();
                 IReportPresenter p = new ReportViewPresenter(_serLoc, act);
-                ReportView ui1 = new ReportView(p);
-                ui1.Text = "Шифрование документа и подготовка к отправке";
-                ui1.ShowDialog();
+                ReportView repUi = new ReportView(p);
+                repUi.Text = "Шифрование документа и подготовка к отправке";
+                repUi.ShowDialog();
                 _tsms.Refresh();
                 _treeview.Presenter.NavigateTo("outgoingDocumentsNode");
             }
@@ -475,9 +475,9 @@ namespace DEMO.FNS
                 IActivity act = new EncryptionActivity(_repository.GetSignatureDocument(), _serLoc);
                 act.Run();
                 IReportPresenter p = new ReportViewPresenter(_serLoc, act);
-                ReportView ui1 = new ReportView(p);
-                ui1.Text = "Шифрование документов и подготовка к отправке";
-                ui1.ShowDialog();
+                ReportView repUi = new ReportView(p);
+                repUi.Text = "Шифрование документов и подготовка к отправке";
+                repUi.ShowDialog();
                 _tsms.Refresh();
                 _treeview.Presenter.NavigateTo("outgoingDocumentsNode");
             }
@@ -510,22 +510,22 @@ namespace DEMO.FNS
                         compActivity = new List<IActivity>() { signed, encryp, send };
                         break;
                     case "Подписан":
-                        IActivity encryp1 = new EncryptionActivity(new List<IDocument>() { doc }, _serLoc);
-                        encryp1.Run();
-                        IActivity send1 = new SendActivity(new List<IDocument>() { doc }, _serLoc);
-                        send1.Run();
-                        compActivity = new List<IActivity>() { encryp1, send1 };
+                        IActivity encryptSigned = new EncryptionActivity(new List<IDocument>() { doc }, _serLoc);
+                        encryptSigned.Run();
+                        IActivity sendSigned = new SendActivity(new List<IDocument>() { doc }, _serLoc);
+                        sendSigned.Run();
+                        compActivity = new List<IActivity>() { encryptSigned, sendSigned };
                         break;
                     case "К отправке":
-                        IActivity send2 = new SendActivity(new List<IDocument>() { doc }, _serLoc);
-                        send2.Run();
-                        compActivity = new List<IActivity>() { send2 };
+                        IActivity sendOutgoing = new SendActivity(new List<IDocument>() { doc }, _serLoc);
+                        sendOutgoing.Run();
+                        compActivity = new List<IActivity>() { sendOutgoing };
                         break;
                 }
                 IReportPresenter p = new ReportViewPresenter(_serLoc, compActivity);
-                ReportView ui1 = new ReportView(p);
-                ui1.Text = "Подготовка к отправке документа";
-                ui1.ShowDialog();
+                ReportView repUi = new ReportView(p);
+                repUi.Text = "Подготовка к отправке документа";
+                repUi.ShowDialog();
                 _tsms.Refresh();
                 _treeview.Presenter.NavigateTo("processingDocumentsNode");
             }
@@ -543,17 +543,17 @@ namespace DEMO.FNS
                 // Each list is fetched only after the previous stage has run, so documents signed
                 // here can be picked up by the encryption stage and documents encrypted there by
                 // the send stage.
-                IActivity act = new SignedActivity(_repository.GetDirtyDocument(), _serLoc);
-                act.Run();
-                IActivity act1 = new EncryptionActivity(_repository.GetSignatureDocument(), _serLoc);
-                act1.Run();
-                IActivity act2 = new SendActivity(_repository.GetEncryptedDocument(), _serLoc);
-                act2.Run();
-                IEnumerable<IActivity> compAct = new List<IActivity>() { act, act1, act2};
+                IActivity signAct = new SignedActivity(_repository.GetDirtyDocument(), _serLoc);
+                signAct.Run();
+                IActivity encryptAct = new EncryptionActivity(_repository.GetSignatureDocument(), _serLoc);
+                encryptAct.Run();
+                IActivity sendAct = new SendActivity(_repository.GetEncryptedDocument(), _serLoc);
+                sendAct.Run();
+                IEnumerable<IActivity> compAct = new List<IActivity>() { signAct, encryptAct, sendAct};
                 IReportPresenter p = new ReportViewPresenter(_serLoc, compAct);
-                ReportView ui1 = new ReportView(p);
-                ui1.Text = "Подготовка к отправке документов";
-                ui1.ShowDialog();
+                ReportView repUi = new ReportView(p);
+                repUi.Text = "Подготовка к отправке документов";
+                repUi.ShowDialog();
                 _tsms.Refresh();
                 _treeview.Presenter.NavigateTo("processingDocumentsNode");
             }
