@@ -17,20 +17,20 @@ namespace DEMO.FNS.Common
         /// </summary>
         public List<IDocumentTransaction> GetTransaction(IDocument doc)
         {
-            List<IDocumentTransaction> iDocumentTransaction = new List<IDocumentTransaction>();
+            List<IDocumentTransaction> result = new List<IDocumentTransaction>();
             foreach (IDocumentTransaction tx in doc.DocumentExchange)
             {
                 if (tx.state == StateExchangeNames.waiting) //waiting
                 {
                     if (tx.type == StateExchangeNames.send) //send
-                        iDocumentTransaction.Add(tx);
+                        result.Add(tx);
                     else
                     {
                         break;
                     }
                 }
             }
-            return iDocumentTransaction;
+            return result;
         }
     }
 }

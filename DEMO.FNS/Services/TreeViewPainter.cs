@@ -72,14 +72,14 @@ namespace DEMO.FNS.Services
         }
 
         /// <summary>
-        /// uk must name an existing tree node, because the returned node is used without a null
+        /// nodeName must name an existing tree node, because the returned node is used without a null
         /// check.
         /// </summary>
-        void RefreshCounter(string uk, int countDocs)
+        void RefreshCounter(string nodeName, int countDocs)
         {
             if (countDocs > 0)
             {
-                _treeNode = _compositeTreeView.GetTreeNodebyName(uk);
+                _treeNode = _compositeTreeView.GetTreeNodebyName(nodeName);
                 // Stripping the old suffix first stops repeated repaints from stacking counters:
                 // "Drafts (2)" becomes "Drafts (3)", not "Drafts (2) (3)".
                 _treeNode.Text = clearText(_treeNode.Text) + " (" + countDocs.ToString() + ")";
@@ -87,7 +87,7 @@ namespace DEMO.FNS.Services
             }
             else
             {
-                _treeNode = _compositeTreeView.GetTreeNodebyName(uk);
+                _treeNode = _compositeTreeView.GetTreeNodebyName(nodeName);
                 _treeNode.Text = clearText(_treeNode.Text);
                 _treeNode.NodeFont = _deafultFont;
             }

@@ -105,11 +105,11 @@ namespace DEMO.FNS.View
                 _view.grid.DataSource = null;
             else
             {
-                List<IDocumentTransaction> s = e.Data.DocumentExchange;
+                List<IDocumentTransaction> transactions = e.Data.DocumentExchange;
                 // A fresh list each time, so the list bound earlier is never changed under the
                 // grid.
                 _transactionList = new List<IDocumentTransaction>();
-                foreach (var item in s)
+                foreach (var item in transactions)
                 {
                     // Keep every received transaction, but keep sent ones only when their state is
                     // also Отправлено. A sent transaction in any other state is hidden.
@@ -132,18 +132,18 @@ namespace DEMO.FNS.View
         /// </summary>
         private void ReDrawRows()
         {
-            foreach (System.Windows.Forms.DataGridViewRow item in _view.grid.Rows)
+            foreach (System.Windows.Forms.DataGridViewRow row in _view.grid.Rows)
             {
-                foreach (System.Windows.Forms.DataGridViewCell row in item.Cells)
+                foreach (System.Windows.Forms.DataGridViewCell cell in row.Cells)
                 {
-                    if (row.Value != null)
-                    if (row.Value.ToString() == "Отправлено" ||
-                        row.Value.ToString() == "Получено")
+                    if (cell.Value != null)
+                    if (cell.Value.ToString() == "Отправлено" ||
+                        cell.Value.ToString() == "Получено")
                     {
                        // A row with any cell equal to Отправлено or Получено gets black text, also
                        // when selected. Other rows keep their existing style.
-                       item.DefaultCellStyle.ForeColor = System.Drawing.Color.Black;
-                       item.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
+                       row.DefaultCellStyle.ForeColor = System.Drawing.Color.Black;
+                       row.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
                     }
 
                 }

@@ -75,19 +75,19 @@ namespace DEMO.FNS.View
                     // "Принят" adds the processing mark and "Завершен" adds the send mark. Any
                     // other state shows only the two base images.
                     case "Принят":
-                        Bitmap tmpProc = this.DefaultImage(bmpOut, outmessage);
-                        Bitmap procRes = this.DefaultImage(tmpProc, take);
+                        Bitmap tmpProc = this.JoinImages(bmpOut, outmessage);
+                        Bitmap procRes = this.JoinImages(tmpProc, take);
                         tmpProc.Dispose();
                         this._view.grid.Rows[e.RowIndex].Cells[0].Value = procRes;
                         break;
                     case "Завершен":
-                        Bitmap tmpSED = this.DefaultImage(bmpOut, outmessage);
-                        Bitmap result = this.DefaultImage(tmpSED, sendByTax);
+                        Bitmap tmpSED = this.JoinImages(bmpOut, outmessage);
+                        Bitmap result = this.JoinImages(tmpSED, sendByTax);
                         tmpSED.Dispose();
                         this._view.grid.Rows[e.RowIndex].Cells[0].Value = result;
                         break;
                     default:
-                        Bitmap tmpDef = this.DefaultImage(bmpOut, outmessage);
+                        Bitmap tmpDef = this.JoinImages(bmpOut, outmessage);
                         this._view.grid.Rows[e.RowIndex].Cells[0].Value = tmpDef;
                         break;
                 }
@@ -97,17 +97,17 @@ namespace DEMO.FNS.View
                 sendByTax.Dispose();
             }
         }
-        private Bitmap DefaultImage(Bitmap bmp1, Bitmap bmp2)
+        private Bitmap JoinImages(Bitmap first, Bitmap second)
         {
-            // Places bmp2 to the right of bmp1 at its own size. For example, 16x16 and 10x12
-            // inputs give a 26x16 result, with bmp2 drawn at x = 16.
-            int totalwidth = bmp1.Width + bmp2.Width;
-            int maxHeight = System.Math.Max(bmp1.Height, bmp2.Height);
+            // Places second to the right of first at its own size. For example, 16x16 and 10x12
+            // inputs give a 26x16 result, with second drawn at x = 16.
+            int totalwidth = first.Width + second.Width;
+            int maxHeight = System.Math.Max(first.Height, second.Height);
             Bitmap bitmap = new Bitmap(totalwidth, maxHeight);
             using (Graphics graphics = Graphics.FromImage(bitmap))
             {
-                graphics.DrawImage(bmp1, 0, 0, bmp1.Width, bmp1.Height);
-                graphics.DrawImage(bmp2, bmp1.Width, 0);
+                graphics.DrawImage(first, 0, 0, first.Width, first.Height);
+                graphics.DrawImage(second, first.Width, 0);
             }
             bitmap.MakeTransparent();
             return bitmap;
