@@ -60,11 +60,10 @@ namespace DEMO.FNS.View
              _itemLoc = itemLoc;
              _receiptServ = _serLoc.GetService<ReceiptReportService>();
              _transactionList = new List<IDocumentTransaction>();
-             var aggr = _serLoc.GetService<DEMO.Services.IEventAggregator>();
             // The handler writes to _view, which only SetView sets. SetView must run before the
             // first SelectedChangedDocEventArgs is published, or the handler throws
             // NullReferenceException.
-            aggr.GetSubscription<SelectedChangedDocEventArgs>().Subscribe(OnRefreshHistoreDocuments);
+            _serLoc.GetService<DEMO.Services.IEventAggregator>().GetSubscription<SelectedChangedDocEventArgs>().Subscribe(OnRefreshHistoreDocuments);
         }
         #endregion
 
@@ -88,8 +87,7 @@ namespace DEMO.FNS.View
         {
             // The report uses the document stored under fns:SelectedDocument at call time, which
             // is a different key from fns:SelectedDocumentInfo.
-            IDocument _doc = _itemLoc.GetItem<IDocument>("fns:SelectedDocument");
-           _receiptServ.GetReport(trasanction, _doc);
+           _receiptServ.GetReport(trasanction, _itemLoc.GetItem<IDocument>("fns:SelectedDocument"));
         }
 
         #endregion

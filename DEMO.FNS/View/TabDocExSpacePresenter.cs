@@ -25,11 +25,9 @@ namespace DEMO.FNS.View
 			_serLoc = serLoc;
 			_itemLoc = itemLoc;
 
-			var agg = _serLoc.GetService<IEventAggregator>();
-			var evt = agg.GetSubscription<SelectedChangedDocEventArgs>();
 			// The handler writes to _view, so SetView must be called before any selection-change
 			// event is published.
-			evt.Subscribe(new EventHandler<SelectedChangedDocEventArgs>(OnRefreshHistoreDocuments));
+			_serLoc.GetService<IEventAggregator>().GetSubscription<SelectedChangedDocEventArgs>().Subscribe(new EventHandler<SelectedChangedDocEventArgs>(OnRefreshHistoreDocuments));
 		}
 		#endregion
 		#region Методы класса
