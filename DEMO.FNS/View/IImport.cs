@@ -16,7 +16,7 @@ namespace DEMO.FNS.View
         /// </summary>
         TextBox Name { get; }
 
-        TextBox newNew { get; }
+        TextBox newDocument { get; }
 
         TextBox Id { get; }
         TextBox File { get; }

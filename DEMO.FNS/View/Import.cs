@@ -8,7 +8,7 @@ namespace DEMO.FNS.View
     {
         private TextBox _file;
         private TextBox _name;
-        private TextBox _newNew;
+        private TextBox _newDocument;
         private TextBox _id;
         private TextBox _description;
         private Label _error;
@@ -42,9 +42,9 @@ namespace DEMO.FNS.View
             get { return _name; }
         }
 
-        public TextBox newNew
+        public TextBox newDocument
         {
-            get { return _newNew; }
+            get { return _newDocument; }
         }
 
         public TextBox Id
@@ -79,7 +79,7 @@ namespace DEMO.FNS.View
             table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
             _file = AddRow(table, "Файл:", new TextBox { ReadOnly = true });
             _name = AddRow(table, "Наименование:", new TextBox { ReadOnly = true });
-            _newNew = AddRow(table, "Новый документ:", new TextBox { ReadOnly = true });
+            _newDocument = AddRow(table, "Новый документ:", new TextBox { ReadOnly = true });
             _id = AddRow(table, "Идентификатор:", new TextBox { ReadOnly = true });
             _description = AddRow(table, "Описание:", new TextBox { ReadOnly = true, Multiline = true, Height = 70 });
             _error = AddRow(table, "Ошибки:", new Label { AutoSize = true });
