@@ -33,15 +33,15 @@ namespace DEMO.FNS.Activity
             if (_docList != null)
             {
                 List<IDocumentTransaction> receiveDocExchList = new List<IDocumentTransaction>(); // список транзаций (документов обмена) для приема
-                List<IDocument> acceptedDocList = new List<IDocument>(); // список документов, ещё не находящихся в состоянии 'Принят'
+                List<IDocument> notAcceptedDocList = new List<IDocument>(); // список документов, ещё не находящихся в состоянии 'Принят'
                 foreach (IDocument docF in _docList) // цикл для сбора документов, ещё не находящихся в состоянии 'Принят'
                 {
                     if (docF.State != "Принят")
-                        acceptedDocList.Add(docF);
+                        notAcceptedDocList.Add(docF);
                 }
                 foreach (IDocument doc in _docList) // цикл для сбора транзакций (документов обмена) в состоянии Ожидание и типом передачи 'Получено'
                 {
-                    if (!acceptedDocList.Contains(doc)) // транзакции берутся только из уже принятых документов
+                    if (!notAcceptedDocList.Contains(doc)) // транзакции берутся только из уже принятых документов
                     {
                         // Only the leading waiting 'Получено' entries come back. The scan stops at
                         // the first waiting 'Отправлено' entry, so a document's incoming notices

@@ -33,18 +33,18 @@ namespace DEMO.FNS.Activity
             if (_docList != null)
             {
                 List<IDocumentTransaction> sendDocExchList = new List<IDocumentTransaction>(); // список транзаций (документов обмена) для отправки
-                List<IDocument> acceptedDocList = new List<IDocument>(); // список документов, ещё не находящихся в состоянии 'Принят'
+                List<IDocument> notAcceptedDocList = new List<IDocument>(); // список документов, ещё не находящихся в состоянии 'Принят'
                 foreach (IDocument docF in _docList) // цикл для сбора документов, ещё не находящихся в состоянии 'Принят'
                 {
                     if (docF.State != "Принят")
-                        acceptedDocList.Add(docF);
+                        notAcceptedDocList.Add(docF);
                 }
                 // Transactions are collected before documents are moved to 'Принят' below. A
                 // document first sent in this run therefore gets no transactions sent until the
                 // next Run.
                 foreach (IDocument doc in _docList) // цикл для сбора транзакций (документов обмена) в состоянии Ожидание и типом передачи 'Отправлено'
                 {
-                    if (!acceptedDocList.Contains(doc)) // транзакции берутся только из уже принятых документов
+                    if (!notAcceptedDocList.Contains(doc)) // транзакции берутся только из уже принятых документов
                     {
                         List<IDocumentTransaction> docSendList = _sendTransaction.GetTransaction(doc);
                         if (docSendList != null)
@@ -58,9 +58,9 @@ namespace DEMO.FNS.Activity
                 _processActivity = new List<string>() { "Подключение к mail.gateway.example...", "Начата отправка почты..." };
                 // Counts both documents and transactions: 2 new documents plus 3 outgoing notices
                 // gives 5.
-                _processActivity.Add(String.Format("Сообщений для отправки: {0}", acceptedDocList.Count + sendDocExchList.Count));
+                _processActivity.Add(String.Format("Сообщений для отправки: {0}", notAcceptedDocList.Count + sendDocExchList.Count));
 
-                foreach (IDocument docF in acceptedDocList) // цикл переводит отправляемые документы в состояние 'Принят'
+                foreach (IDocument docF in notAcceptedDocList) // цикл переводит отправляемые документы в состояние 'Принят'
                 {
                     docF.State = "Принят";
                     docF.DateStart = DateTime.Now;
@@ -82,7 +82,7 @@ namespace DEMO.FNS.Activity
                     if (doc.DocumentExchange[doc.DocumentExchange.Count - 1].state != "Ожидание") // если последняя транзакция не в состоянии Ожидание, то изменить состояние на 'Завершен'
                         doc.State = "Завершен";
                 }
-                if (acceptedDocList.Count + sendDocExchList.Count != 0) // для демонстрации подготовки в сообщение
+                if (notAcceptedDocList.Count + sendDocExchList.Count != 0) // для демонстрации подготовки в сообщение
                 {
                     _processActivity.Add("Отправка сообщений...");
                     _processActivity.Add("Отправка сообщений завершена.");

@@ -19,7 +19,7 @@ namespace DEMO.FNS.Services
         {
         }
             
-        public void GetReport(IDocumentTransaction transaction, IDocument docExch)
+        public void GetReport(IDocumentTransaction transaction, IDocument doc)
         {
             // This unbraced if governs the whole switch. A transaction still waiting shows
             // nothing, and so does a header with no matching case.
@@ -27,32 +27,32 @@ namespace DEMO.FNS.Services
             switch (transaction.header)
             {
                 case "Подтверждение о дате получения":
-                    infoTextKey = string.Format(Resources.Confirm, "Подтверждение о дате получения", docExch.DateStart);
+                    infoTextKey = string.Format(Resources.Confirm, "Подтверждение о дате получения", doc.DateStart);
                     FormShow();
                     break;
                 case "Извещение о получении (Подтверждение о дате получения)":
-                    infoTextKey = string.Format(Resources.Confirm, "Извещение о получении (Подтверждение о дате получения)", docExch.DateStart);
+                    infoTextKey = string.Format(Resources.Confirm, "Извещение о получении (Подтверждение о дате получения)", doc.DateStart);
                     FormShow();
                     break;
                 case "Извещение о получении":
                     // Remove(10) keeps the date part (dd.MM.yyyy) of the culture-formatted date
                     // and time. The text must be at least 10 characters long, or Remove throws
                     // ArgumentOutOfRangeException.
-                    infoTextKey = string.Format(Resources.Izv, "Извещение о получении", docExch.DateStart.ToString().Remove(10));
+                    infoTextKey = string.Format(Resources.Izv, "Извещение о получении", doc.DateStart.ToString().Remove(10));
                     FormShow();
                     break;
                 case "Извещение о получении (Извещение о получении)":
-                    infoTextKey = string.Format(Resources.Izv, "Извещение о получении (Извещение о получении)", docExch.DateStart.ToString().Remove(10));
+                    infoTextKey = string.Format(Resources.Izv, "Извещение о получении (Извещение о получении)", doc.DateStart.ToString().Remove(10));
                     FormShow();
                     break;
                 case "Извещение о вводе":
-                    infoTextKey = string.Format(Resources.Receipt, "Извещение о вводе", docExch.DateStart.ToString().Remove(10),
-                        docExch.DateStart);
+                    infoTextKey = string.Format(Resources.Receipt, "Извещение о вводе", doc.DateStart.ToString().Remove(10),
+                        doc.DateStart);
                     FormShow();
                     break;
                 case "Извещение о получении (Извещение о вводе)":
-                    infoTextKey = string.Format(Resources.Receipt, "Извещение о получении (Извещение о вводе)", docExch.DateStart.ToString().Remove(10),
-                        docExch.DateStart);
+                    infoTextKey = string.Format(Resources.Receipt, "Извещение о получении (Извещение о вводе)", doc.DateStart.ToString().Remove(10),
+                        doc.DateStart);
                     FormShow();
                     break;
                 case "Квитанция о приеме":
