@@ -205,9 +205,9 @@ namespace DEMO.FNS
         private void ButtonManagerService(TreeViewXml tv)
         {
             _resSer = _serLoc.GetService<IResourceService>();
-            NavigationTreeViewPresenter p = new NavigationTreeViewPresenter(_serLoc, tv);
-            p.NavigationTreeNodeSelected += new EventHandler<EventArgs<TreeNode>>(NavigationTreeNodeSelected);
-            _treeview = new NavigationTreeView(p);
+            NavigationTreeViewPresenter presenter = new NavigationTreeViewPresenter(_serLoc, tv);
+            presenter.NavigationTreeNodeSelected += new EventHandler<EventArgs<TreeNode>>(NavigationTreeNodeSelected);
+            _treeview = new NavigationTreeView(presenter);
             _workLoc = _serLoc.GetService<IWorkSpaceLocator>();
             _treeViewSpace = _workLoc.GetWorkSpace("treeViewWorkSpace");
             _contentSpace = _workLoc.GetWorkSpace("contentSpace");
@@ -250,9 +250,9 @@ namespace DEMO.FNS
 
             }
                                    
-            IDeclarationViewPresenter<IDeclarationView> p =
+            IDeclarationViewPresenter<IDeclarationView> presenter =
                 new DeclarationViewPresenter(doc, _serLoc,_itemLoc);
-            DeclarationView ui = new DeclarationView(p);
+            DeclarationView ui = new DeclarationView(presenter);
             _showSer = _serLoc.GetService<IShowService>();
             _showSer.Show(ui, formStyle);
             // Reselects the current node after the editor so its lists pick up any document the
@@ -285,11 +285,11 @@ namespace DEMO.FNS
             // exchanged.
             if (doc != null && doc.State == "К отправке")
             {
-                ISelectExchangeMailDocumentPresenter<ISelectExchangeMailDocument> p =
+                ISelectExchangeMailDocumentPresenter<ISelectExchangeMailDocument> presenter =
                 new SelectExchangeMailDocumentPresenter(_serLoc);
-                SelectExchangeMailDocument ui = new SelectExchangeMailDocument(p);
+                SelectExchangeMailDocument ui = new SelectExchangeMailDocument(presenter);
                 ui.ShowDialog();
-                List<IDocument> list = p.GetListToExchange();
+                List<IDocument> list = presenter.GetListToExchange();
                 if (list.Count == 0)
                     return;
                 _sendAct = new SendActivity(list, _serLoc);
@@ -332,11 +332,11 @@ namespace DEMO.FNS
             IDocument doc = _itemLoc.GetItem<IDocument>("fns:SelectedDocument");
             if (doc != null && doc.State == "К отправке")
             {
-                ISelectExchangeMailDocumentPresenter<ISelectExchangeMailDocument> p =
+                ISelectExchangeMailDocumentPresenter<ISelectExchangeMailDocument> presenter =
                     new SelectExchangeMailDocumentPresenter(_serLoc);
-                SelectExchangeMailDocument ui = new SelectExchangeMailDocument(p);
+                SelectExchangeMailDocument ui = new SelectExchangeMailDocument(presenter);
                 ui.ShowDialog();
-                List<IDocument> list = p.GetListToExchange();
+                List<IDocument> list = presenter.GetListToExchange();
                 if (list.Count == 0)
                     return;
                 _receiveAct = new ReceiveActivity(list, _serLoc);
@@ -366,11 +366,11 @@ namespace DEMO.FNS
             IDocument doc = _itemLoc.GetItem<IDocument>("fns:SelectedDocument");
             if (doc != null && doc.State == "К отправке")
             {
-                ISelectExchangeMailDocumentPresenter<ISelectExchangeMailDocument> p =
+                ISelectExchangeMailDocumentPresenter<ISelectExchangeMailDocument> presenter =
                     new SelectExchangeMailDocumentPresenter(_serLoc);
-                SelectExchangeMailDocument ui = new SelectExchangeMailDocument(p);
+                SelectExchangeMailDocument ui = new SelectExchangeMailDocument(presenter);
                 ui.ShowDialog();
-                List<IDocument> list = p.GetListToExchange();
+                List<IDocument> list = presenter.GetListToExchange();
                 if (list.Count == 0)
                     return;
                 _sendAct = new SendActivity(list, _serLoc);
@@ -403,8 +403,8 @@ namespace DEMO.FNS
                                    "налоговых органах для камеральных проверок",  new Size(680,410),
                                    FormBorderStyle.FixedToolWindow,
                                    FormStartPosition.CenterParent);
-                IAnalysePresenter<IAnalyse> p = new AnalysePresenter(_serLoc);
-                Analyse anls = new Analyse(p);
+                IAnalysePresenter<IAnalyse> presenter = new AnalysePresenter(_serLoc);
+                Analyse anls = new Analyse(presenter);
                 _showSer = _serLoc.GetService<IShowService>();
                 _showSer.Show(anls, formStyle);
             }
@@ -454,8 +454,8 @@ namespace DEMO.FNS
                     new EncryptionActivity(new List<IDocument>() {_itemLoc.GetItem<IDocument>(@"fns:SelectedDocument")},
                                            _serLoc);
                 act.Run();
-                IReportPresenter p = new ReportViewPresenter(_serLoc, act);
-                ReportView repUi = new ReportView(p);
+                IReportPresenter presenter = new ReportViewPresenter(_serLoc, act);
+                ReportView repUi = new ReportView(presenter);
                 repUi.Text = "Шифрование документа и подготовка к отправке";
                 repUi.ShowDialog();
                 _tsms.Refresh();
@@ -474,8 +474,8 @@ namespace DEMO.FNS
                 // Encrypts every document the repository returns as signed, whatever is selected.
                 IActivity act = new EncryptionActivity(_repository.GetSignatureDocument(), _serLoc);
                 act.Run();
-                IReportPresenter p = new ReportViewPresenter(_serLoc, act);
-                ReportView repUi = new ReportView(p);
+                IReportPresenter presenter = new ReportViewPresenter(_serLoc, act);
+                ReportView repUi = new ReportView(presenter);
                 repUi.Text = "Шифрование документов и подготовка к отправке";
                 repUi.ShowDialog();
                 _tsms.Refresh();
@@ -522,8 +522,8 @@ namespace DEMO.FNS
                         compActivity = new List<IActivity>() { sendOutgoing };
                         break;
                 }
-                IReportPresenter p = new ReportViewPresenter(_serLoc, compActivity);
-                ReportView repUi = new ReportView(p);
+                IReportPresenter presenter = new ReportViewPresenter(_serLoc, compActivity);
+                ReportView repUi = new ReportView(presenter);
                 repUi.Text = "Подготовка к отправке документа";
                 repUi.ShowDialog();
                 _tsms.Refresh();
@@ -550,8 +550,8 @@ namespace DEMO.FNS
                 IActivity sendAct = new SendActivity(_repository.GetEncryptedDocument(), _serLoc);
                 sendAct.Run();
                 IEnumerable<IActivity> compAct = new List<IActivity>() { signAct, encryptAct, sendAct};
-                IReportPresenter p = new ReportViewPresenter(_serLoc, compAct);
-                ReportView repUi = new ReportView(p);
+                IReportPresenter presenter = new ReportViewPresenter(_serLoc, compAct);
+                ReportView repUi = new ReportView(presenter);
                 repUi.Text = "Подготовка к отправке документов";
                 repUi.ShowDialog();
                 _tsms.Refresh();
@@ -606,8 +606,8 @@ namespace DEMO.FNS
                 new FormStyle("Выбор сертификата подписи", new System.Drawing.Size(785, 160),
                                                     FormBorderStyle.FixedToolWindow, 
                                                     FormStartPosition.CenterParent);
-            ISignaturePresenter<ISignature> p=new SignaturePresenter(_serLoc, _itemLoc, act);
-            Signature ui = new Signature(p);
+            ISignaturePresenter<ISignature> presenter=new SignaturePresenter(_serLoc, _itemLoc, act);
+            Signature ui = new Signature(presenter);
             _showSer = _serLoc.GetService<IShowService>();
             _showSer.Show(ui, formStyle);
             // The report is shown only when the selected document is "Подписан" afterwards; a
@@ -633,8 +633,8 @@ namespace DEMO.FNS
                 new FormStyle("Выбор сертификата подписи", new Size(785, 160),
                                                     FormBorderStyle.FixedToolWindow,
                                                     FormStartPosition.CenterParent);
-            ISignaturePresenter<ISignature> p = new SignaturePresenter(_serLoc, _itemLoc, act);
-            Signature ui = new Signature(p);
+            ISignaturePresenter<ISignature> presenter = new SignaturePresenter(_serLoc, _itemLoc, act);
+            Signature ui = new Signature(presenter);
             _showSer = _serLoc.GetService<IShowService>();
             _showSer.Show(ui, formStyle);
             if (act.processing != null)
@@ -670,8 +670,8 @@ namespace DEMO.FNS
                 new FormStyle("Выбор формы отчетного документа", new System.Drawing.Size(670, 460),
                                                     FormBorderStyle.FixedToolWindow,
                                                     FormStartPosition.CenterParent);
-            ISelectCreatedDocPresenter<ISelectCreatedDoc> p = new SelectCreatedDocPresenter(_serLoc.GetService<IStaticRepository<IDocumentInfo>>(), _serLoc, _itemLoc);
-            SelectCreatedDoc ui = new SelectCreatedDoc(p);
+            ISelectCreatedDocPresenter<ISelectCreatedDoc> presenter = new SelectCreatedDocPresenter(_serLoc.GetService<IStaticRepository<IDocumentInfo>>(), _serLoc, _itemLoc);
+            SelectCreatedDoc ui = new SelectCreatedDoc(presenter);
             _showSer = _serLoc.GetService<IShowService>();
             _showSer.Show(ui, formStyle);
             IDocumentInfo createDoc =
@@ -703,8 +703,8 @@ namespace DEMO.FNS
                     new DocumentInfo("Запрос налогоплательщика", new Bitmap(Resource.TaxXml16x16),
                                                     "Запрос налогоплательщика", 1151086, new DateTime(2007, 1, 1),
                                                     "'NO_ZAPNALOG_4613_4613_4613005140461301001_20131127_1E7E565F-7C88-457B-A0A3-B266FEADC472.xml'");
-            ZaprosNPPresenter p = new ZaprosNPPresenter(doc, _serLoc,_itemLoc);
-            ZaprosNP ui = new ZaprosNP(p);
+            ZaprosNPPresenter presenter = new ZaprosNPPresenter(doc, _serLoc,_itemLoc);
+            ZaprosNP ui = new ZaprosNP(presenter);
             IFormStyle formStyle =
                 new FormStyle("Создание запроса налогоплательщика", new System.Drawing.Size(770, 540),
                                                     FormBorderStyle.FixedToolWindow,
@@ -724,8 +724,8 @@ namespace DEMO.FNS
                                                     FormBorderStyle.FixedToolWindow,
                                                     FormStartPosition.CenterParent);
 
-            IImportPresenter<Import> p = new ImportPresenter(_serLoc, _itemLoc);
-            Import ui = new Import(p);
+            IImportPresenter<Import> presenter = new ImportPresenter(_serLoc, _itemLoc);
+            Import ui = new Import(presenter);
             _showSer = _serLoc.GetService<IShowService>();
             _showSer.Show(ui, formStyle);
             IDocumentInfo createDoc =
