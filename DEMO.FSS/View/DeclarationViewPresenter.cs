@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DEMO.Utility.Services;
-using DEMO.FSS.WizardAdd.Services;
 using DEMO.Utility;
 using System.Drawing;
 using DEMO.FSS.Repository;

@@ -3,7 +3,6 @@ using DEMO.Utility.Services;
 using DEMO.FSS.Repository;
 using DEMO.Utility;
 using DEMO.Services;
-using DEMO.FSS.WizardAdd.Services;
 using DEMO.FSS.Common;
 using DEMO.FSS.Events;
 using System.Windows.Forms;

@@ -1,2 +1,0 @@
-// DeclarationViewPresenter and DocumentViewPresenter import this namespace but take nothing from it.
-namespace DEMO.FSS.WizardAdd.Services { internal class NamespacePlaceholder { } }
