@@ -50,7 +50,7 @@ namespace DEMO.FSS.Repository
             List<IDocumentPack> dirty = new List<IDocumentPack>();
             foreach (IDocumentPack item in GetAll())
             {
-                if (item.State == "Создан") dirty.Add((IDocumentPack)item);
+                if (item.State == "Создан") dirty.Add(item);
             }
             return dirty;
         }

@@ -59,7 +59,7 @@ namespace DEMO.FSS.Repository
             List<IDocumentExchange> dirty = new List<IDocumentExchange>();
             foreach (IDocumentExchange item in GetAll())
             {
-                if (item.State == "Черновик") dirty.Add((IDocumentExchange)item);
+                if (item.State == "Черновик") dirty.Add(item);
             }
             return dirty;
         }
@@ -68,7 +68,7 @@ namespace DEMO.FSS.Repository
             List<IDocumentExchange> dirty = new List<IDocumentExchange>();
             foreach (IDocumentExchange item in GetAll())
             {
-                if (item.State == "Подписан") dirty.Add((IDocumentExchange)item);
+                if (item.State == "Подписан") dirty.Add(item);
             }
             return dirty;
         }
@@ -78,7 +78,7 @@ namespace DEMO.FSS.Repository
             foreach (IDocumentExchange item in GetAll())
             {
                 if (item.State == "Отправлен/Принят") 
-                    dirty.Add((IDocumentExchange)item);
+                    dirty.Add(item);
             }
             return dirty;
         }
@@ -87,7 +87,7 @@ namespace DEMO.FSS.Repository
             List<IDocumentExchange> dirty = new List<IDocumentExchange>();
             foreach (IDocumentExchange item in GetAll())
             {
-                if (item.State == "Завершен") dirty.Add((IDocumentExchange)item);
+                if (item.State == "Завершен") dirty.Add(item);
             }
             return dirty;
         }
@@ -96,7 +96,7 @@ namespace DEMO.FSS.Repository
             List<IDocumentExchange> dirty = new List<IDocumentExchange>();
             foreach (IDocumentExchange item in GetAll())
             {
-                if (item.State == "Удален") dirty.Add((IDocumentExchange)item);
+                if (item.State == "Удален") dirty.Add(item);
             }
             return dirty;
         }
@@ -105,7 +105,7 @@ namespace DEMO.FSS.Repository
             List<IDocumentExchange> dirty = new List<IDocumentExchange>();
             foreach (IDocumentExchange item in GetAll())
             {
-                if (item.State == "Ошибка") dirty.Add((IDocumentExchange)item);
+                if (item.State == "Ошибка") dirty.Add(item);
             }
             return dirty;
         }
