@@ -37,9 +37,9 @@ namespace DEMO.FSS.View
         private List<IDocumentTransaction> _docTrans;
         private DocumentExchange _doc;
         
-        Bitmap bmp1;
-        Bitmap bmp2;
-        Bitmap bmp3;
+        Bitmap _paymentIcon;
+        Bitmap _sendConfirmationIcon;
+        Bitmap _receiptProtocolIcon;
         #endregion
 
         #region Конструктор
@@ -91,13 +91,13 @@ namespace DEMO.FSS.View
                 "0e043fu39dj3d923kd90234.bin", "Черновик"));
 
             _docTrans = new List<IDocumentTransaction>();
-            _docTrans.Add(new DocumentTransaction(bmp1, "Расчет", DateTime.Now,
+            _docTrans.Add(new DocumentTransaction(_paymentIcon, "Расчет", DateTime.Now,
                                               "Успешно", "Отправлено", "Отправлено"));
             // Only the first step carries a timestamp. The later steps have a null date and the
             // status "Ожидание" because they have not happened yet.
-            _docTrans.Add(new DocumentTransaction(bmp2, "Подтверждение отправки", null,
+            _docTrans.Add(new DocumentTransaction(_sendConfirmationIcon, "Подтверждение отправки", null,
                                               "Успешно", "Ожидание", "Получено"));
-            _docTrans.Add(new DocumentTransaction(bmp3, "Протокол с квитанцией от ФСС", null,
+            _docTrans.Add(new DocumentTransaction(_receiptProtocolIcon, "Протокол с квитанцией от ФСС", null,
                                               "Успешно", "Ожидание", "Получено"));
             // The three DateTime.Now calls are read separately, so the dates may differ by a few
             // ticks.
@@ -123,11 +123,11 @@ namespace DEMO.FSS.View
                 "0e043fu39dj3d923kd90234.bin", "Подписан"));
 
             _docTrans = new List<IDocumentTransaction>();
-            _docTrans.Add(new DocumentTransaction(bmp1, "Расчет", DateTime.Now,
+            _docTrans.Add(new DocumentTransaction(_paymentIcon, "Расчет", DateTime.Now,
                                               "Успешно", "Отправлено", "Отправлено"));
-            _docTrans.Add(new DocumentTransaction(bmp2, "Подтверждение отправки", null,
+            _docTrans.Add(new DocumentTransaction(_sendConfirmationIcon, "Подтверждение отправки", null,
                                               "Успешно", "Ожидание", "Получено"));
-            _docTrans.Add(new DocumentTransaction(bmp3, "Протокол с квитанцией от ФСС", null,
+            _docTrans.Add(new DocumentTransaction(_receiptProtocolIcon, "Протокол с квитанцией от ФСС", null,
                                               "Успешно", "Ожидание", "Получено"));
             _doc = new DocumentExchange("2014", "За 9 месяцев", DateTime.Now, DateTime.Now,
                                        DateTime.Now, "Подписан",
@@ -148,11 +148,11 @@ namespace DEMO.FSS.View
                 "0e043fu39dj3d923kd90234.bin", "Завершен"));
 
             _docTrans = new List<IDocumentTransaction>();
-            _docTrans.Add(new DocumentTransaction(bmp1, "Расчет", DateTime.Now,
+            _docTrans.Add(new DocumentTransaction(_paymentIcon, "Расчет", DateTime.Now,
                                               "Успешно", "Отправлено", "Отправлено"));
-            _docTrans.Add(new DocumentTransaction(bmp2, "Подтверждение отправки", null,
+            _docTrans.Add(new DocumentTransaction(_sendConfirmationIcon, "Подтверждение отправки", null,
                                               "Успешно", "Ожидание", "Получено"));
-            _docTrans.Add(new DocumentTransaction(bmp3, "Протокол с квитанцией от ФСС", null,
+            _docTrans.Add(new DocumentTransaction(_receiptProtocolIcon, "Протокол с квитанцией от ФСС", null,
                                               "Успешно", "Ожидание", "Получено"));
             _doc = new DocumentExchange("2014", "За 9 месяцев", DateTime.Now, DateTime.Now,
                                        DateTime.Now, "Отправлен/Принят",
@@ -178,14 +178,14 @@ namespace DEMO.FSS.View
         /// </summary>
         private void bitmapCreate()
         {
-            bmp1 = Resource.GniSend;
+            _paymentIcon = Resource.GniSend;
             // MakeTransparent() with no argument clears the colour of the bottom-left pixel.
-            bmp1.MakeTransparent();
-            bmp2 = Resource.GniRest;
-            bmp2.MakeTransparent();
+            _paymentIcon.MakeTransparent();
+            _sendConfirmationIcon = Resource.GniRest;
+            _sendConfirmationIcon.MakeTransparent();
             // Both pending steps use the same GniRest image.
-            bmp3 = Resource.GniRest;
-            bmp3.MakeTransparent(); 
+            _receiptProtocolIcon = Resource.GniRest;
+            _receiptProtocolIcon.MakeTransparent(); 
         }
         #endregion
     }

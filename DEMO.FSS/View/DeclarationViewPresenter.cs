@@ -35,9 +35,9 @@ namespace DEMO.FSS.View
             bitmapCreate();
 	    }
 
-        Bitmap bmp1;
-        Bitmap bmp2;
-        Bitmap bmp3;
+        Bitmap _paymentIcon;
+        Bitmap _sendConfirmationIcon;
+        Bitmap _receiptProtocolIcon;
 
         /// <summary>
         /// Every Show method writes to _view, so this must be called before any of them.
@@ -99,9 +99,9 @@ namespace DEMO.FSS.View
             _docPack.Add(new DocumentPack("Расчет Форма-4 ФСС РФ", "Непроверен", "0e043fu39dj3d923kd90234.bin", "Черновик"));
 
             _docTrans = new List<IDocumentTransaction>();
-            _docTrans.Add(new DocumentTransaction(bmp1, "Расчет", DateTime.Now, "Успешно", "Отправлено", "Отправлено"));
-            _docTrans.Add(new DocumentTransaction(bmp2, "Подтверждение отправки", null, "Успешно", "Ожидание", "Получено"));
-            _docTrans.Add(new DocumentTransaction(bmp3, "Протокол с квитанцией от ФСС", null, "Успешно", "Ожидание", "Получено"));
+            _docTrans.Add(new DocumentTransaction(_paymentIcon, "Расчет", DateTime.Now, "Успешно", "Отправлено", "Отправлено"));
+            _docTrans.Add(new DocumentTransaction(_sendConfirmationIcon, "Подтверждение отправки", null, "Успешно", "Ожидание", "Получено"));
+            _docTrans.Add(new DocumentTransaction(_receiptProtocolIcon, "Протокол с квитанцией от ФСС", null, "Успешно", "Ожидание", "Получено"));
             _doc = new DocumentExchange("2014", "За 9 месяцев", DateTime.Now, DateTime.Now, DateTime.Now, "Черновик", "Непроверен", _docTrans, _docPack);
 	        _repository = _serLoc.GetService<IFSSDocumentRepository>();
 	        _repository.Add(_doc);
@@ -115,12 +115,12 @@ namespace DEMO.FSS.View
         /// </summary>
         void bitmapCreate()
         {
-            bmp1 = Resource.GniSend;
-            bmp1.MakeTransparent();
-            bmp2 = Resource.GniRest;
-            bmp2.MakeTransparent();
-            bmp3 = Resource.GniRest;
-            bmp3.MakeTransparent();
+            _paymentIcon = Resource.GniSend;
+            _paymentIcon.MakeTransparent();
+            _sendConfirmationIcon = Resource.GniRest;
+            _sendConfirmationIcon.MakeTransparent();
+            _receiptProtocolIcon = Resource.GniRest;
+            _receiptProtocolIcon.MakeTransparent();
         }
     }
 }

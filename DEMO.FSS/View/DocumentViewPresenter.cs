@@ -25,7 +25,7 @@ namespace DEMO.FSS.View
         IEventAggregator _eventAgg;
         IFSSDocumentPackRepository _repositoryPack;
         
-        Bitmap bmp1;
+        Bitmap _stateIcon;
 
         /// <summary>
         /// The refresh handler writes to _view, so SetView must run before the first tree-node
@@ -51,34 +51,34 @@ namespace DEMO.FSS.View
             switch (_doc.State)
             {
                 case "Удален":
-                    bmp1 = new Bitmap(Resource.Deleted);
-                    bmp1.MakeTransparent();
+                    _stateIcon = new Bitmap(Resource.Deleted);
+                    _stateIcon.MakeTransparent();
                     break;
                 case "Черновик":
-                    bmp1 = new Bitmap(Resource.Created);
-                    bmp1.MakeTransparent();
+                    _stateIcon = new Bitmap(Resource.Created);
+                    _stateIcon.MakeTransparent();
                     break;
                 case "Отправлен/Принят":
-                    bmp1 = new Bitmap(Resource.Check);
-                    bmp1.MakeTransparent();
-                    return bmp1;
+                    _stateIcon = new Bitmap(Resource.Check);
+                    _stateIcon.MakeTransparent();
+                    return _stateIcon;
                 case "Завершен":
-                    bmp1 = new Bitmap(Resource.AcceptedImage);
-                    bmp1.MakeTransparent();
+                    _stateIcon = new Bitmap(Resource.AcceptedImage);
+                    _stateIcon.MakeTransparent();
                     break;
                 case "Ошибка":
-                    bmp1 = new Bitmap(Resource.Deleted);
-                    bmp1.MakeTransparent();
+                    _stateIcon = new Bitmap(Resource.Deleted);
+                    _stateIcon.MakeTransparent();
                     break;
                 case "Подписан":
-                    bmp1 = new Bitmap(Resource.Check);
-                    bmp1.MakeTransparent();
+                    _stateIcon = new Bitmap(Resource.Check);
+                    _stateIcon.MakeTransparent();
                     break;
                 // Any other state, null included, gets no icon.
                 default:
                     return null;
             }
-            return bmp1;
+            return _stateIcon;
         }
         public void SetView(DocumentView view)
         {
