@@ -206,7 +206,7 @@ namespace DEMO.FSS
             {
                 IFormStyle fs = new FormStyle("Мастер создания документооборота ФСС", new Size(820, 510),
                     FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);
-                CreateMaster createMaster = new CreateMaster(new CreatePFRexchangePresenter(_serLoc));
+                CreateMaster createMaster = new CreateMaster(new CreateFSSexchangePresenter(_serLoc));
                 createMaster.contentSpace.Show(new CreateStepSign(new CreateStepSignPresenter(_serLoc, _itemLoc)));
                 _showSer.Show(createMaster, fs);
             }

@@ -2,12 +2,12 @@ using DEMO.Utility;
 using DEMO.Utility.Services;
 namespace DEMO.FSS.View
 {
-    public class CreatePFRexchangePresenter : IViewPresenter<ICreateMaster>
+    public class CreateFSSexchangePresenter : IViewPresenter<ICreateMaster>
     {
         private IServiceLocator _serLoc;
         private IWorkSpaceLocator _workLoc;
         private ICreateMaster _view;
-        public CreatePFRexchangePresenter(IServiceLocator serLoc)
+        public CreateFSSexchangePresenter(IServiceLocator serLoc)
         {
             _serLoc = serLoc;
             _workLoc = serLoc.GetService<IWorkSpaceLocator>();
