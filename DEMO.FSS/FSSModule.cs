@@ -42,7 +42,7 @@ namespace DEMO.FSS
         private InformationView _info;
         private TabDocExSpace _docExchange;
         private ContentView _contentView;
-        private DocumentView _documentExchangeView;
+        private DocumentView _documentView;
         private NavigationTreeView _treeview;
         private TreeViewPainter _painter;
         private bool isLoaded;
@@ -90,7 +90,7 @@ namespace DEMO.FSS
 
             _treeViewSpace.Show(_treeview);
             _contentSpace.Show(_contentView);
-            _docSpace.Show(_documentExchangeView);
+            _docSpace.Show(_documentView);
             _hisDocSpace.Show(_info);
             _tsms.Refresh();
             _treeview.Presenter.NavigateTo("dirtyDocumentExchangesNode");
@@ -101,7 +101,7 @@ namespace DEMO.FSS
             _contentView = new ContentView(new ContentViewPresenter(_serLoc));
             _docSpace = _workLoc.GetWorkSpace("contentDocumentSpace");
             _hisDocSpace = _workLoc.GetWorkSpace("contentDocumentDetailsSpace");
-            _documentExchangeView = new DocumentView(new DocumentViewPresenter(_serLoc, _itemLoc));
+            _documentView = new DocumentView(new DocumentViewPresenter(_serLoc, _itemLoc));
             _docExchange = new TabDocExSpace(new TabDocExSpacePresenter(_serLoc));
             _info = new InformationView();
             _painter = new TreeViewPainter(_serLoc);
