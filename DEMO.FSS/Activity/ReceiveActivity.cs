@@ -44,9 +44,9 @@ namespace DEMO.FSS.Activity
                 foreach (var exchange in _docList)
                     if (!ignoreTransactionDocExchange.Contains(exchange))
                     {
-                        List<IDocumentTransaction> tmp = _receiveTransaction.GetTransaction(exchange);
-                        if (tmp != null)
-                            foreach (var transaction in tmp)
+                        List<IDocumentTransaction> transactions = _receiveTransaction.GetTransaction(exchange);
+                        if (transactions != null)
+                            foreach (var transaction in transactions)
                                 transactList.Add(transaction);
                     }
 
