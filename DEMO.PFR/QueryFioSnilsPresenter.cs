@@ -33,7 +33,7 @@ namespace DEMO.PFR
             NextStepMaster = false;
             // Writes false instead of removing the flag, and drops any stored pack, so after this
             // close the shared state holds no pack.
-            _itemLoc.Add((object)NextStepMaster, "pfr:NextStepMaster");
+            _itemLoc.Add(NextStepMaster, "pfr:NextStepMaster");
             _itemLoc.Remove("pfr:DocumentPack");
             _showSer = _serLoc.GetService<IShowService>();
             _showSer.CloseActive();
@@ -48,8 +48,8 @@ namespace DEMO.PFR
             DocumentPack item = new DocumentPack("Запрос на сверку ФИО и СНИЛС", DateTime.Now, "Запрос на сверку ФИО и СНИЛС", "XML", "Создан", "087-110-021379");
             List<IDocumentPack> listPackDoc = new List<IDocumentPack> { item };
             NextStepMaster = true;
-            _itemLoc.Add((object)NextStepMaster, "pfr:NextStepMaster");
-            _itemLoc.Add((object)listPackDoc, "pfr:DocumentPack");
+            _itemLoc.Add(NextStepMaster, "pfr:NextStepMaster");
+            _itemLoc.Add(listPackDoc, "pfr:DocumentPack");
             _showSer = _serLoc.GetService<IShowService>();
             _showSer.CloseActive();
         }

@@ -58,7 +58,7 @@ namespace DEMO.PFR.View
 
         public void SetSelectedDocument(IDocumentDefault defDoc)
         {
-            _itemLoc.Add((object)defDoc, "pfr:DefaultDocument");
+            _itemLoc.Add(defDoc, "pfr:DefaultDocument");
         }
 
         public void SelectDocument()
@@ -75,7 +75,7 @@ namespace DEMO.PFR.View
             bit.MakeTransparent();
             // This is a reference comparison, so the cell is assigned only when it doesn't already
             // hold this bitmap instance.
-            if (_view.grid.Rows[e.RowIndex].Cells[0].Value != (object)bit)
+            if (_view.grid.Rows[e.RowIndex].Cells[0].Value != bit)
                 _view.grid.Rows[e.RowIndex].Cells[0].Value = bit;
         }
         
