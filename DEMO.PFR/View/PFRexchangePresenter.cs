@@ -74,10 +74,9 @@ namespace DEMO.PFR.View
         {
             List<IDocumentPack> selList = new List<IDocumentPack>();
 
-            foreach (DataGridViewRow nav in _view.grid.Rows)
+            foreach (DataGridViewRow row in _view.grid.Rows)
             {
-                IDocumentPack navRow = nav.DataBoundItem as IDocumentPack;
-                selList.Add(navRow);
+                selList.Add(row.DataBoundItem as IDocumentPack);
              }
 
             // The flag and list are stored before the window closes, so they are ready when the
@@ -93,12 +92,11 @@ namespace DEMO.PFR.View
 
         public void AddDocumentAtFile()
         {
-            ImportFakeViewPresenter _importPre = new ImportFakeViewPresenter(_serLoc, _itemLoc);
-            ImportFakeView _importView = new ImportFakeView(_importPre, _itemLoc);
-            _importView.ShowDialog();
+            ImportFakeView importView = new ImportFakeView(new ImportFakeViewPresenter(_serLoc, _itemLoc), _itemLoc);
+            importView.ShowDialog();
 
             // Only an OK result adds a pack, and each OK adds another entry.
-            if (_importView.DialogResult == DialogResult.OK)
+            if (importView.DialogResult == DialogResult.OK)
             {
                 _docAtFile = _itemLoc.GetItem<List<IDocumentPack>>("pfr:ListDocumentPack")[0];
                 _docPackList.Add(_docAtFile);
@@ -114,9 +112,7 @@ namespace DEMO.PFR.View
 
             // The draft presenter gets this same list, so drafts picked there are added to
             // _docPackList.
-            DirtyPFRPresenter _dirtyPresenter = new DirtyPFRPresenter(_serLoc, _itemLoc, _docPackList);
-            DirtyPFR _dirtyView = new DirtyPFR(_dirtyPresenter);
-             _showSer.Show(_dirtyView, style);
+            _showSer.Show(new DirtyPFR(new DirtyPFRPresenter(_serLoc, _itemLoc, _docPackList)), style);
              
             //Костыль для обновления грида в DirtyPFRexchangePresenter, но это уже происходит в другом окне
             t = new Timer();
