@@ -40,7 +40,7 @@ namespace DEMO.PFR.View
             _docPackList = new List<IDocumentPack>();
         }
 
-        Timer t;
+        Timer _timer;
 
         public void SetView(PFRexchange view)
         {
@@ -115,16 +115,16 @@ namespace DEMO.PFR.View
             _showSer.Show(new DirtyPFR(new DirtyPFRPresenter(_serLoc, _itemLoc, _docPackList)), style);
              
             //Костыль для обновления грида в DirtyPFRexchangePresenter, но это уже происходит в другом окне
-            t = new Timer();
-            t.Tick += new EventHandler(t_Tick);
-            t.Interval = 100;
-            t.Start();
+            _timer = new Timer();
+            _timer.Tick += new EventHandler(timer_Tick);
+            _timer.Interval = 100;
+            _timer.Start();
         }
 
-        void t_Tick(object sender, EventArgs e)
+        void timer_Tick(object sender, EventArgs e)
         {
             // Stopped first so the rebind runs once.
-            t.Stop();
+            _timer.Stop();
             _view.grid.DataSource = new List<IDocumentPack>(_docPackList);
             _view.grid.Refresh();
         }      
