@@ -17,7 +17,7 @@ namespace DEMO.PFR.View
         private CreateReportDoc _view;
 
         private List<IDocumentDefault> _defDocList;
-        Bitmap bit = DEMO.Resources.Properties.Resource.TaxXml16x16;
+        Bitmap icon = DEMO.Resources.Properties.Resource.TaxXml16x16;
                
         
         public CreateReportDocPresenter(IServiceLocator serLoc, IItemLocator itemLoc)
@@ -72,11 +72,11 @@ namespace DEMO.PFR.View
 
         public void GetImage(DataGridViewRowPrePaintEventArgs e)
         {
-            bit.MakeTransparent();
+            icon.MakeTransparent();
             // This is a reference comparison, so the cell is assigned only when it doesn't already
             // hold this bitmap instance.
-            if (_view.grid.Rows[e.RowIndex].Cells[0].Value != bit)
-                _view.grid.Rows[e.RowIndex].Cells[0].Value = bit;
+            if (_view.grid.Rows[e.RowIndex].Cells[0].Value != icon)
+                _view.grid.Rows[e.RowIndex].Cells[0].Value = icon;
         }
         
 
