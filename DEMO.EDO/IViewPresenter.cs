@@ -4,7 +4,7 @@ namespace DEMO.EDO
 {
     public interface IViewPresenter<T>
     {
-        void SetView(T IView);
+        void SetView(T view);
     }
 
     public interface IContentView

@@ -30,9 +30,9 @@ namespace DEMO.EDO.View
         }
 
         #region IDeclarationViewPresenter Members
-        public void SetView(DeclarationView IView)
+        public void SetView(DeclarationView view)
         {
-            _view = IView;
+            _view = view;
             // ShowTitle reads doc.Knd, so the document must be fetched from the item locator
             // before it is called.
             doc = _itemLoc.GetItem<IDocumentExchange>("edo:Document");
