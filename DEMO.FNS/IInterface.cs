@@ -9,7 +9,7 @@ namespace DEMO.FNS
     /// </summary>
     public interface IViewPresenter<T>
     {
-        void SetView(T IView);
+        void SetView(T view);
     }
 
     public interface IContentView

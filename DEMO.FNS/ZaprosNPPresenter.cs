@@ -25,10 +25,10 @@ namespace DEMO.FNS
         /// Shows the request form as HTML taken from resources, with the browser's own context menu
         /// turned off.
         /// </summary>
-        public void SetView(ZaprosNP IView)
+        public void SetView(ZaprosNP view)
         {
-            IView.webBrowser.IsWebBrowserContextMenuEnabled = false;
-            IView.webBrowser.DocumentText = Resource.Request_html;
+            view.webBrowser.IsWebBrowserContextMenuEnabled = false;
+            view.webBrowser.DocumentText = Resource.Request_html;
         }
         public void SetDoc()
         {
