@@ -5,7 +5,7 @@ namespace DEMO.FSS
     /// <summary>Передает представителю его представление.</summary>
     public interface IViewPresenter<T>
     {
-        void SetView(T IView);
+        void SetView(T view);
     }
 
     /// <summary>Рабочие области списка обменов и сведений о выбранном.</summary>

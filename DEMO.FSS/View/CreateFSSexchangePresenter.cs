@@ -15,9 +15,9 @@ namespace DEMO.FSS.View
 
         #region IViewPresenter<ICreateMaster> 成员
 
-        public void SetView(ICreateMaster IView)
+        public void SetView(ICreateMaster view)
         {
-            _view = IView;
+            _view = view;
             // Each SetView call registers the new view's content space under the same fixed name,
             // so later lookups of that name depend on this order.
             _workLoc.Register("contentFSSMaster", _view.contentSpace);
