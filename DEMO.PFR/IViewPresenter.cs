@@ -2,6 +2,6 @@ namespace DEMO.PFR
 {
     public interface IViewPresenter<T>
     {
-        void SetView(T IView);
+        void SetView(T view);
     }
 }

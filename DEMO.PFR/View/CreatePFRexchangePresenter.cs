@@ -29,9 +29,9 @@ namespace DEMO.PFR.View
         /// <summary>
         /// Must follow construction; registers the view's content area as "contentPFRMaster".
         /// </summary>
-        public void SetView(ICreateMaster IView)
+        public void SetView(ICreateMaster view)
         {
-            _view = IView;
+            _view = view;
             _workLoc.Register("contentPFRMaster", _view.contentSpace);
         }
     } 

@@ -36,9 +36,9 @@ namespace DEMO.PFR.View
             _showSer.CloseActive();
         }
 
-        public void SetView(CreateReportDoc IView)
+        public void SetView(CreateReportDoc view)
         {
-            _view = IView;
+            _view = view;
             _view.grid.DataSource = _defDocList;
         }
 

@@ -25,9 +25,9 @@ namespace DEMO.PFR.View
             _docPackList = docPackList;
         }
 
-        public void SetView(DirtyPFR IView)
+        public void SetView(DirtyPFR view)
         {
-            _view = IView;
+            _view = view;
             _view.grid.DataSource = _serLoc.GetService<IPFRDocumentPackRepository>().GetDirtyDocumentPack();
         }
 

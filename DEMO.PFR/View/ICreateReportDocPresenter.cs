@@ -5,7 +5,7 @@ namespace DEMO.PFR.View
 {
     public interface ICreateReportDocPresenter
     {
-        void SetView(CreateReportDoc IView);
+        void SetView(CreateReportDoc view);
         void CloseView();
         void DocumentView();
         void SetSelectedDocument(IDocumentDefault defDoc);
