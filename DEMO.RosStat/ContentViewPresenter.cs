@@ -5,8 +5,6 @@ using DEMO.Services;
 using DEMO.Infrastructure.Module;
 using DEMO.RosStat.Repository;
 using DEMO.RosStat.View;
-using ViewStateRepository;
-using ITableView = DEMO.RosStat.View.ITableView;
 using DEMO.RosStat.Common;
 using DEMO.RosStat.Events;
 

@@ -6,7 +6,6 @@ using DEMO.RosStat.View;
 using DEMO.Services;
 using DEMO.Utility;
 using DEMO.Utility.Services;
-using PackState = DEMO.RosStat.Common.PackState;
 using State = DEMO.RosStat.Common.State;
 
 namespace DEMO.RosStat

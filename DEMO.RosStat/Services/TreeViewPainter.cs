@@ -5,7 +5,6 @@ using DEMO.Services;
 using DEMO.RosStat.Events;
 using DEMO.Utility.Services;
 using DEMO.RosStat.Repository;
-using WorkStateRepository;
 
 namespace DEMO.RosStat.Services
 {
