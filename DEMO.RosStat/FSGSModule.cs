@@ -259,11 +259,11 @@ namespace DEMO.RosStat
         {
 	        IFormStyle fs = new FormStyle("Мастер создания документооборота РосСтат", new Size(820, 510),
 	            FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);
-                CreateRosStatexchangePresenter crsP = new CreateRosStatexchangePresenter(_serLoc);
-                CreateMaster createMaster = new CreateMaster(crsP);
-                IRosStatexchangePresenter rsep = new RosStatexchangePresenter(_serLoc, _itemLoc,_workLoc);
-                RosStatexchange rse = new RosStatexchange(rsep, _serLoc, _itemLoc);
-                createMaster.contentSpace.Show(rse);
+                CreateRosStatexchangePresenter masterPresenter = new CreateRosStatexchangePresenter(_serLoc);
+                CreateMaster createMaster = new CreateMaster(masterPresenter);
+                IRosStatexchangePresenter rosStatExchangePresenter = new RosStatexchangePresenter(_serLoc, _itemLoc,_workLoc);
+                RosStatexchange rosStatExchange = new RosStatexchange(rosStatExchangePresenter, _serLoc, _itemLoc);
+                createMaster.contentSpace.Show(rosStatExchange);
                 _showSer = _serLoc.GetService<IShowService>();
                 _showSer.Show(createMaster, fs);
                 if (_itemLoc.GetItem<bool>("RosStat:NextStepMaster")) //следующий шаг
@@ -277,24 +277,24 @@ namespace DEMO.RosStat
 	                    {
 		                    case "Письмо":
                                 this._reportType = "Письмо";
-                                ICreateLetterPresenter lPresenter = new CreateLetterPresenter(this._serLoc, this._itemLoc);
-                                CreateLetter letter = new CreateLetter(lPresenter);
+                                ICreateLetterPresenter letterPresenter = new CreateLetterPresenter(this._serLoc, this._itemLoc);
+                                CreateLetter letter = new CreateLetter(letterPresenter);
                                     createMaster.contentSpace.Show(letter);        
                                     _showSer = _serLoc.GetService<IShowService>();
                                     _showSer.Show(createMaster, fs);
                                 break;
                             case "Статистический отчет":
                                 this._reportType = "Статистический отчет";
-                                ICreateTerminalPresenter dPresenter = new CreateTerminalPresenter(_serLoc, _itemLoc);
-                                CreateTerminal terminal = new CreateTerminal(dPresenter);
+                                ICreateTerminalPresenter terminalPresenter = new CreateTerminalPresenter(_serLoc, _itemLoc);
+                                CreateTerminal terminal = new CreateTerminal(terminalPresenter);
                                 createMaster.contentSpace.Show(terminal);
                                 _showSer = _serLoc.GetService<IShowService>();
                                 _showSer.Show(createMaster, fs);
                                 break;
                             case "Бухгалтерский отчет":
                                 this._reportType = "Бухгалтерский отчет";
-                                ICreateTerminalIPresenter termPresenters = new CreateTerminalIPresenter(_serLoc, _itemLoc);
-                                CreateTerminalI terminalI = new CreateTerminalI(termPresenters);
+                                ICreateTerminalIPresenter terminalIPresenter = new CreateTerminalIPresenter(_serLoc, _itemLoc);
+                                CreateTerminalI terminalI = new CreateTerminalI(terminalIPresenter);
                                 createMaster.contentSpace.Show(terminalI);
                                 _showSer = _serLoc.GetService<IShowService>();
                                 _showSer.Show(createMaster, fs);
@@ -305,20 +305,20 @@ namespace DEMO.RosStat
                         if (_itemLoc.GetItem<bool>("RosStat:NextStepMaster"))//следующий шаг
                         {
                             _itemLoc.Remove("RosStat:NextStepMaster");
-                            IFormStyle fs_3 = new FormStyle("Мастер создания документооборота РосСтат", new Size(820, 510), FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);
+                            IFormStyle signStepStyle = new FormStyle("Мастер создания документооборота РосСтат", new Size(820, 510), FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);
                             // The sign step receives the report type chosen in the switch above.
                             ICreateStepSignPresenter createStepSignPresenter = new CreateStepSignPresenter(_serLoc, _itemLoc, _reportType);
                             CreateStepSign createStepSign = new CreateStepSign(createStepSignPresenter);
                             createMaster.contentSpace.Show(createStepSign);
-                            _showSer.Show(createStepSign, fs_3);
+                            _showSer.Show(createStepSign, signStepStyle);
                             if (_itemLoc.GetItem<bool>("RosStat:NextStepMaster"))//следующий шаг
                             {
                                 _itemLoc.Remove("RosStat:NextStepMaster");
-                                IFormStyle fs_4= new FormStyle("Мастер создания документооборота РосСтат", new Size(820, 510), FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);
+                                IFormStyle endStepStyle= new FormStyle("Мастер создания документооборота РосСтат", new Size(820, 510), FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);
                                 ICreateStepEndPresenter createStepEndPresenter = new CreateStepEndPresenter(_serLoc, _itemLoc);
                                 CreateStepEnd createStepEnd = new CreateStepEnd(createStepEndPresenter);
                                 createMaster.contentSpace.Show(createStepEnd);
-                                _showSer.Show(createStepEnd, fs_4);
+                                _showSer.Show(createStepEnd, endStepStyle);
                                 // If the final step ends without setting the flag, the exchange
                                 // being created is removed from the repository and the document
                                 // keys are dropped; it is neither shown nor signed nor sent.
@@ -415,8 +415,8 @@ namespace DEMO.RosStat
         {
                 IFormStyle fs = new FormStyle("Мастер создания документооборота РосСтат", new Size(820, 510),
     FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);
-                CreateRosStatexchangePresenter crsP = new CreateRosStatexchangePresenter(_serLoc);
-                CreateMaster createMaster = new CreateMaster(crsP);
+                CreateRosStatexchangePresenter masterPresenter = new CreateRosStatexchangePresenter(_serLoc);
+                CreateMaster createMaster = new CreateMaster(masterPresenter);
                 ICreateDocExhPresenter docExhPresenter = new CreateDocExhPresenter(_serLoc, _itemLoc);
                 CreateDocExch docExhInfo = new CreateDocExch(docExhPresenter);
                 createMaster.contentSpace.Show(docExhInfo);
@@ -425,19 +425,19 @@ namespace DEMO.RosStat
                 if (_itemLoc.GetItem<bool>("RosStat:NextStepMaster")) //следующий шаг
                 {
                     _itemLoc.Remove("RosStat:NextStepMaster");
-                    IFormStyle fs_3 = new FormStyle("Мастер создания документооборота РосСтат", new Size(820, 510), FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);
+                    IFormStyle signStepStyle = new FormStyle("Мастер создания документооборота РосСтат", new Size(820, 510), FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);
                     ICreateDocEcxhStepSignPresenter createDocEcxhStepSignPresenter = new CreateDocEcxhStepSignPresenter(_serLoc,_itemLoc, "Статистический отчет");
                     CreateDocExhStepSign createDocExhStepSign = new CreateDocExhStepSign(createDocEcxhStepSignPresenter);
                     createMaster.contentSpace.Show(createDocExhStepSign);
-                    _showSer.Show(createDocExhStepSign, fs_3);
+                    _showSer.Show(createDocExhStepSign, signStepStyle);
                     if (_itemLoc.GetItem<bool>("RosStat:NextStepMaster"))//следующий шаг
                     {
                         _itemLoc.Remove("RosStat:NextStepMaster");
-                        IFormStyle fs_4 = new FormStyle("Мастер создания документооборота РосСтат", new Size(820, 510), FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);
+                        IFormStyle endStepStyle = new FormStyle("Мастер создания документооборота РосСтат", new Size(820, 510), FormBorderStyle.FixedToolWindow, FormStartPosition.CenterParent);
                         ICreateDocExchStepEndPresenter createDocExchStepEndPresenter = new CreateDocExchStepEndPresenter(_serLoc, _itemLoc);
                         CreateDocExchStepEnd createDocExchStepEnd = new CreateDocExchStepEnd(createDocExchStepEndPresenter);
                         createMaster.contentSpace.Show(createDocExchStepEnd);
-                        _showSer.Show(createDocExchStepEnd, fs_4);
+                        _showSer.Show(createDocExchStepEnd, endStepStyle);
                         if (_itemLoc.GetItem<bool>("RosStat:NextStepMaster") == false)//окончание
                         {
                             _documentRepository.Remove(_itemLoc.GetItem<Document>("RosStat:SelectedDirtyDocument"));
@@ -528,9 +528,9 @@ namespace DEMO.RosStat
                 list.Add(doc);
                 IActivity sgn = new SignedActivity(list, _serLoc);
 
-                List<IDocumentExchange> list_1 = new List<IDocumentExchange>();
-                list_1.Add(doc);
-                _sendAct = new SendActivity(list_1, _serLoc);
+                List<IDocumentExchange> sendList = new List<IDocumentExchange>();
+                sendList.Add(doc);
+                _sendAct = new SendActivity(sendList, _serLoc);
 
                 sgn.Run();
                 _sendAct.Run();
