@@ -518,9 +518,8 @@ namespace DEMO.RosStat
                 IActivity sgn = new SignedActivity(list, _serLoc);
                 sgn.Run();
 
-                List<IActivity> act_1 = new List<IActivity>();
-                act_1.Add(sgn);
-                act = act_1;
+                act = new List<IActivity>();
+                act.Add(sgn);
             }
             else
             {
@@ -535,10 +534,9 @@ namespace DEMO.RosStat
                 sgn.Run();
                 _sendAct.Run();
 
-                List<IActivity> act_1 = new List<IActivity>();
-                act_1.Add(sgn);
-                act_1.Add(_sendAct);
-                act = act_1;
+                act = new List<IActivity>();
+                act.Add(sgn);
+                act.Add(_sendAct);
             }
             IReportPresenter rep = new ReportViewPresenter(_serLoc, act);
             ReportView report = new ReportView(rep);
@@ -573,9 +571,8 @@ namespace DEMO.RosStat
                 _sendAct = new SendActivity(_repository.GetSignatureDocument(), _serLoc);
                 _sendAct.Run();
 
-                List<IActivity> act_1 = new List<IActivity>();
-                act_1.Add(_sendAct);
-                act = act_1;
+                act = new List<IActivity>();
+                act.Add(_sendAct);
             }
             else
             {
@@ -584,10 +581,9 @@ namespace DEMO.RosStat
                 _sendAct.Run();
                 _receiveAct.Run();
 
-                List<IActivity> act_1 = new List<IActivity>();
-                act_1.Add(_sendAct);
-                act_1.Add(_receiveAct);
-                act = act_1;
+                act = new List<IActivity>();
+                act.Add(_sendAct);
+                act.Add(_receiveAct);
             }
                 IReportPresenter rep = new ReportViewPresenter(_serLoc, act);
                 ReportView report = new ReportView(rep);
