@@ -41,7 +41,7 @@ namespace DEMO.RosStat
         private ItemLocator _itemLoc;
         private ICommandLocator _comLoc;
         private IRosStatDocumentRepository _repository;
-        private IRosStatDocumentRepository _repositoryPack;
+        private IRosStatDocumentRepository _exchangeRepository;
         private DocumentRepository _documentRepository;
 
         //UserControl'ы
@@ -101,7 +101,7 @@ namespace DEMO.RosStat
 
 			_repository = _serLoc.GetService<IRosStatDocumentRepository>();
             _documentRepository = _serLoc.GetService<DocumentRepository>();
-            _repositoryPack = _serLoc.GetService<IRosStatDocumentRepository>();
+            _exchangeRepository = _serLoc.GetService<IRosStatDocumentRepository>();
             _showSer = _serLoc.GetService<IShowService>();
         }
         //метод вызывается после Run() каждый раз
