@@ -116,9 +116,9 @@ namespace DEMO.RosStat
 
         private int EnumerableCount(IEnumerable enumerator)
         {
-            var c = 0;
-            foreach (var o in enumerator) c++;
-            return c;
+            var count = 0;
+            foreach (var item in enumerator) count++;
+            return count;
         }
         #endregion
     }

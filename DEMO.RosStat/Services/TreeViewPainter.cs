@@ -96,22 +96,22 @@ namespace DEMO.RosStat.Services
         /// </summary>
         private string clearText(string nodeName)
         {
-            string v = nodeName;
+            string text = nodeName;
             if (nodeName.Contains(" ("))
             {
-                int i = nodeName.IndexOf(" (");
-                v = nodeName.Substring(0, i);
+                int index = nodeName.IndexOf(" (");
+                text = nodeName.Substring(0, index);
             }
-            return v;
+            return text;
         }
         /// <summary>
         /// Enumerates the whole sequence, so every state query runs in full on each repaint.
         /// </summary>
         private int EnumerableCount(IEnumerable enumerator)
         {
-            var c = 0;
-            foreach (var o in enumerator) c++;
-            return c;
+            var count = 0;
+            foreach (var item in enumerator) count++;
+            return count;
         }
     }
 }
