@@ -42,29 +42,21 @@ namespace DEMO.RosStat.Services
         {
             // The first two counters come from DocumentRepository (local documents); the rest come
             // from the RosStat exchange repository.
-            int dirtyLocalD = EnumerableCount(_repositoryDocument.GetDirtyDocument());
-            RefreshCounter("dirtyDocumentNode", dirtyLocalD);
+            RefreshCounter("dirtyDocumentNode", EnumerableCount(_repositoryDocument.GetDirtyDocument()));
 
-            int deletedLocalD = EnumerableCount(_repositoryDocument.GetDeletedDocument());
-            RefreshCounter("deletedDocumentNode", deletedLocalD);
+            RefreshCounter("deletedDocumentNode", EnumerableCount(_repositoryDocument.GetDeletedDocument()));
 
-            int dirtyDoc = EnumerableCount(_repository.GetDirtyDocument());
-            RefreshCounter("dirtyDocumentExchangesNode", dirtyDoc);
+            RefreshCounter("dirtyDocumentExchangesNode", EnumerableCount(_repository.GetDirtyDocument()));
 
-            int signed = EnumerableCount(_repository.GetSignatureDocument());
-            RefreshCounter("signedDocumentExchangesNode", signed);
+            RefreshCounter("signedDocumentExchangesNode", EnumerableCount(_repository.GetSignatureDocument()));
 
-            int inproc = EnumerableCount(_repository.GetInProcessDocument());
-            RefreshCounter("processingDocumentExchangesNode", inproc);
+            RefreshCounter("processingDocumentExchangesNode", EnumerableCount(_repository.GetInProcessDocument()));
 
-            int done = EnumerableCount(_repository.GetDoneDocument());
-            RefreshCounter("doneDocumentExchangesNode", done);
+            RefreshCounter("doneDocumentExchangesNode", EnumerableCount(_repository.GetDoneDocument()));
 
-            int deleted = EnumerableCount(_repository.GetDeletedDocument());
-            RefreshCounter("deletedDocumentExchangesNode", deleted);
+            RefreshCounter("deletedDocumentExchangesNode", EnumerableCount(_repository.GetDeletedDocument()));
 
-            int errorDoc = EnumerableCount(_repository.GetErrorDocument());
-            RefreshCounter("errorDocumentExchangesNode", errorDoc);
+            RefreshCounter("errorDocumentExchangesNode", EnumerableCount(_repository.GetErrorDocument()));
         }
 
         /// <summary>
