@@ -6,7 +6,7 @@ namespace DEMO.RosStat.Services
 {
 	public class ReceiptReportService
 	{
-		string infoTextKey = "";
+		string infoText = "";
 
 		public ReceiptReportService()
 		{
@@ -19,32 +19,32 @@ namespace DEMO.RosStat.Services
 			{
 
 				// An unmatched header leaves the message empty.
-				infoTextKey = "";
+				infoText = "";
 				switch (transaction.header)
 				{
 					case "Подтверждение":
-						infoTextKey = string.Format(Resources.OperatorConfirmation, docExch.createDate, docExch.ID, docExch.ReportType);
+						infoText = string.Format(Resources.OperatorConfirmation, docExch.createDate, docExch.ID, docExch.ReportType);
 						break;
 					case "Извещение":
-						infoTextKey = string.Format(Resources.IzvReceipt, docExch.ID, docExch.ReportType);
+						infoText = string.Format(Resources.IzvReceipt, docExch.ID, docExch.ReportType);
 						break;
 					// These four headers share one message built from ReportType, Year and
 					// NumberKvartal.
 					case "Бухгалтерский отчет":
-						infoTextKey = string.Format(Resources.Report, docExch.ReportType, docExch.Year, docExch.NumberKvartal);
+						infoText = string.Format(Resources.Report, docExch.ReportType, docExch.Year, docExch.NumberKvartal);
 						break;
 					case "Письмо":
-						infoTextKey = string.Format(Resources.Report, docExch.ReportType, docExch.Year, docExch.NumberKvartal);
+						infoText = string.Format(Resources.Report, docExch.ReportType, docExch.Year, docExch.NumberKvartal);
 						break;
 					case "Oтчет":
-						infoTextKey = string.Format(Resources.Report, docExch.ReportType, docExch.Year, docExch.NumberKvartal);
+						infoText = string.Format(Resources.Report, docExch.ReportType, docExch.Year, docExch.NumberKvartal);
 						break;
 					case "Статистический отчет":
-						infoTextKey = string.Format(Resources.Report, docExch.ReportType, docExch.Year, docExch.NumberKvartal);
+						infoText = string.Format(Resources.Report, docExch.ReportType, docExch.Year, docExch.NumberKvartal);
 						break;
 				}
 				
-				using (ReceiptView form = new ReceiptView(infoTextKey))
+				using (ReceiptView form = new ReceiptView(infoText))
 					form.ShowDialog();
 			}
 		}
