@@ -96,8 +96,7 @@ namespace DEMO.RosStat.View
         {
             // The report is always built for the document currently stored under this key, not for
             // one passed in by the caller.
-            IDocumentExchange item = _itemLoc.GetItem<IDocumentExchange>("RosStat:SelectedDocument");            
-            _receiptServ.GetReport(trasanction, item);
+            _receiptServ.GetReport(trasanction, _itemLoc.GetItem<IDocumentExchange>("RosStat:SelectedDocument"));
         }
 
         #endregion
