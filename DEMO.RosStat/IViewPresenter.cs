@@ -5,6 +5,6 @@ namespace DEMO.RosStat
     /// </summary>
     public interface IViewPresenter<T>
     {
-        void SetView(T IView);
+        void SetView(T view);
     }
 }

@@ -17,9 +17,9 @@ namespace DEMO.RosStat.View
         }
 
         /// <summary>Registers the view's content area as "contentRosStatMaster".</summary>
-        public void SetView(ICreateMaster IView)
+        public void SetView(ICreateMaster view)
         {
-            _view = IView;
+            _view = view;
             _workLoc.Register("contentRosStatMaster", _view.contentSpace);
         }
     }

@@ -37,9 +37,9 @@ namespace DEMO.RosStat.View
 
         #region IViewPresenter<DirtyDocumentPackView> Members
 
-        public void SetView(DirtyDocumentPackView IView)
+        public void SetView(DirtyDocumentPackView view)
         {
-            _view = IView;
+            _view = view;
             // The grid starts on unsent packs, matching the dirtyDocumentNode branch.
             _view.grid.DataSource = _repositoryDoc.GetDirtyDocument();
         }

@@ -55,10 +55,10 @@ namespace DEMO.RosStat.View
         /// <summary>
         /// Установка представления
         /// </summary>
-        /// <param name="IView">Представление</param>
-        public void SetView(DocumentPackView IView)
+        /// <param name="view">Представление</param>
+        public void SetView(DocumentPackView view)
         {
-            _view = IView;
+            _view = view;
         }
         #endregion
 
