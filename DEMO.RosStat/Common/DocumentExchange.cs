@@ -17,7 +17,7 @@ namespace DEMO.RosStat.Common
         /// through.
         /// </summary>
         public DocumentExchange(string Header, string ID, string Year, string Kvartal, int NumberKvartal, int NumberReport, 
-            string ReportType, string State, List<IDocumentTransaction> docTrans, List<IDocumentPack> docPack)
+            string ReportType, string State, List<IDocumentTransaction> docExch, List<IDocumentPack> docPack)
         {
             _header = Header;
             _id = ID;
@@ -27,7 +27,7 @@ namespace DEMO.RosStat.Common
             _numberKvartal = NumberKvartal;
             _numberReport = NumberReport;
             _reportType = ReportType;
-            _docTrans = docTrans;
+            _docExch = docExch;
             _docPack = docPack;
             // recieveDate stays null until SendActivity promotes the document. createDate is the
             // construction time.
@@ -47,7 +47,7 @@ namespace DEMO.RosStat.Common
         private int _numberReport;
         private string _reportType;
         private string _state;
-        private List<IDocumentTransaction> _docTrans;
+        private List<IDocumentTransaction> _docExch;
         private List<IDocumentPack> _docPack;
         private DateTime? _createDate;
         private DateTime? _recieveDate;
@@ -110,8 +110,8 @@ namespace DEMO.RosStat.Common
         /// </summary>
         public List<IDocumentTransaction> DocumentTransactions
         {
-            get { return _docTrans; }
-            set { _docTrans = value; }
+            get { return _docExch; }
+            set { _docExch = value; }
         }
 
         public string State
